@@ -13,7 +13,6 @@ using Common;
 using System.Threading;
 using FL600;
 using Common.HID;
-using DSkin;
 using LORVEZA.小界面;
 
 namespace LORVEZA

@@ -1,0 +1,192 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using HidApi;
+
+namespace Common.HID
+{
+    /// <summary>
+    /// 鼠标HID通讯：打开设备、收发65字节报告，并在主窗口线程上发出事件
+    /// </summary>
+    public class HIDCommonClass
+    {
+        public const int VendorID = 0x258A;
+        public const int ProductID = 0x1007;
+        public const int UpdateProductID = 0x1008;
+        private const int DBT_DEVICEARRIVAL = 0x8000;
+        private const int DBT_DEVICEREMOVECOMPLETE = 0x8004;
+
+        public delegate void InitUI(DeviceState type, bool IsAppUp);
+        public delegate void MacroDataSave(ArrayList MyMacroArrayList, int MacroID);
+        public delegate void GetSynchronization(byte[] InputBuff);
+        public delegate void DPIStateSyn(byte[] InBuff);
+
+        public event InitUI Init_event;
+        public event MacroDataSave MacroDataSave_Event;
+        public event GetSynchronization GetSynchronization_Event;
+        public event DPIStateSyn DPIStateSyn_Event;
+
+        public enum DeviceState { Null, Stop, Slow, One }
+        public enum CurrentVer { One, Two }
+
+        public int FWver;
+        public CurrentVer MyCurrentVer;
+        public bool endthreadMouse;
+        public bool isMouseUpdate;
+        public bool isLoadComm;
+        public IntPtr frmMainHandle;
+
+        private HidDevice device;
+        private readonly AutoResetEvent answered = new AutoResetEvent(false);
+        private readonly List<MacroNameStruct> macroDirectory = new List<MacroNameStruct>();
+
+        /// <summary>
+        /// 查找并打开鼠标（正常模式或升级模式），找到时返回true并发出Init_event
+        /// </summary>
+        public bool ExitfindMyDeviceMouse()
+        {
+            Close();
+            HidDevice found = HidDevice.Open(VendorID, ProductID) ?? HidDevice.Open(VendorID, UpdateProductID);
+            if (found == null)
+                return false;
+            FWver = found.VersionNumber;
+            MyCurrentVer = FWver >= 0x0200 ? CurrentVer.Two : CurrentVer.One;
+            isLoadComm = true;
+            device = found;
+            HidDevice.RegisterDeviceNotification(frmMainHandle);
+            Thread reader = new Thread(() => ReadReports(found));
+            reader.IsBackground = true;
+            reader.Start();
+
+            DeviceState state = found.ProductId == UpdateProductID ? DeviceState.Slow
+                : MyCurrentVer == CurrentVer.Two ? DeviceState.Null : DeviceState.One;
+            bool isAppUp = isMouseUpdate;
+            RaiseOnWindow(delegate { if (Init_event != null) Init_event(state, isAppUp); });
+            return true;
+        }
+
+        /// <summary>
+        /// 读取宏目录（07 02）
+        /// </summary>
+        public void GetMacro()
+        {
+            byte[] writedata = new byte[65];
+            writedata[1] = 0x07;
+            writedata[2] = 0x02;
+            SendToDevice64(writedata);
+        }
+
+        public void SendToDevice64(byte[] writedata)
+        {
+            SendToDevice64(writedata, false, 0x00);
+        }
+
+        /// <summary>
+        /// 发送一个报告；wait为true时等鼠标回应，最多1秒
+        /// </summary>
+        public void SendToDevice64(byte[] writedata, bool wait, byte reportId)
+        {
+            HidDevice current = device;
+            if (current == null)
+                return;
+            writedata[0] = reportId;
+            answered.Reset();
+            current.Write(writedata);
+            if (wait)
+                answered.WaitOne(1000);
+        }
+
+        public byte[] Changecode(string name)
+        {
+            return Encoding.Unicode.GetBytes(name);
+        }
+
+        public void OnDeviceChange(Message m)
+        {
+            switch (m.WParam.ToInt32())
+            {
+                case DBT_DEVICEARRIVAL:
+                    if (device == null)
+                        ExitfindMyDeviceMouse();
+                    break;
+                case DBT_DEVICEREMOVECOMPLETE:
+                    if (device != null)
+                    {
+                        Close();
+                        if (Init_event != null)
+                            Init_event(DeviceState.Stop, isMouseUpdate);
+                    }
+                    break;
+            }
+        }
+
+        private void Close()
+        {
+            HidDevice current = device;
+            device = null;
+            if (current != null)
+                current.Close();
+        }
+
+        private void ReadReports(HidDevice source)
+        {
+            byte[] report;
+            while ((report = source.Read()) != null)
+            {
+                answered.Set();
+                byte[] received = report;
+                RaiseOnWindow(delegate { Dispatch(received); });
+            }
+        }
+
+        private void RaiseOnWindow(MethodInvoker action)
+        {
+            Control window = Control.FromHandle(frmMainHandle);
+            if (window != null && !window.IsDisposed)
+                window.BeginInvoke(action);
+            else
+                action();
+        }
+
+        private void Dispatch(byte[] report)
+        {
+            switch (report[1] << 8 | report[2])
+            {
+                case 0x0702:
+                    // 07 02 total id len name: the directory is complete once total entries came.
+                    int total = report[3];
+                    if (total > 0)
+                        macroDirectory.Add(new MacroNameStruct { MacroID = report[4], Name = Encoding.Unicode.GetString(report, 6, report[5]) });
+                    if (macroDirectory.Count >= total)
+                    {
+                        MacroNameList.myMouseMacroName.Clear();
+                        MacroNameList.myMouseMacroName.AddRange(macroDirectory);
+                        macroDirectory.Clear();
+                        byte[] writedata = new byte[65];
+                        writedata[1] = 0x15;
+                        writedata[2] = 0x01;
+                        SendToDevice64(writedata);
+                    }
+                    break;
+                case 0x0701:
+                    ArrayList data = new ArrayList();
+                    for (int i = 0; i < report[4]; i++)
+                        data.Add(report[5 + i]);
+                    if (MacroDataSave_Event != null)
+                        MacroDataSave_Event(data, report[3]);
+                    break;
+                case 0x1501:
+                    if (GetSynchronization_Event != null)
+                        GetSynchronization_Event(report);
+                    break;
+                case 0x0B02:
+                    if (DPIStateSyn_Event != null)
+                        DPIStateSyn_Event(report);
+                    break;
+            }
+        }
+    }
+}
