@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace Common
@@ -7,33 +6,14 @@ namespace Common
     /// <summary>
     /// 图片按钮：悬停、按下时切换图片，文字居中绘制在图片上
     /// </summary>
-    public class ImageButton : PictureBox
+    public class ImageButton : PictureBoxEx
     {
-        private Image normalImage;
-        private readonly ToolTip toolTip = new ToolTip();
-        private string toolTipText;
-
         public int flag { get; set; }
         public int value { get; set; }
         public int action { get; set; }
         public int id { get; set; }
         public byte temptag { get; set; }
-        public bool IsSmall { get; set; }
-        public Image HoverImage { get; set; }
-        public Image DownImage { get; set; }
         public DialogResult DialogResult { get; set; }
-
-        public Image NormalImage
-        {
-            get { return normalImage; }
-            set { normalImage = value; Image = value; }
-        }
-
-        public string ToolTipText
-        {
-            get { return toolTipText; }
-            set { toolTipText = value; toolTip.SetToolTip(this, value); }
-        }
 
         public override string Text
         {
@@ -41,27 +21,9 @@ namespace Common
             set { base.Text = value; Invalidate(); }
         }
 
-        protected override void OnMouseEnter(EventArgs e)
-        {
-            if (HoverImage != null) Image = HoverImage;
-            base.OnMouseEnter(e);
-        }
-
-        protected override void OnMouseLeave(EventArgs e)
-        {
-            Image = normalImage;
-            base.OnMouseLeave(e);
-        }
-
-        protected override void OnMouseDown(MouseEventArgs e)
-        {
-            if (DownImage != null) Image = DownImage;
-            base.OnMouseDown(e);
-        }
-
         protected override void OnMouseUp(MouseEventArgs e)
         {
-            Image = HoverImage ?? normalImage;
+            Image = HoverImage ?? NormalImage;
             base.OnMouseUp(e);
         }
 

@@ -8,9 +8,13 @@ namespace Common
     /// </summary>
     public class MyComoBoxEx : ComboBox
     {
-        public MyComoBoxEx()
+        /// <summary>
+        /// 透明背景色改用深色底绘制，下拉框本身不支持透明
+        /// </summary>
+        public override Color BackColor
         {
-            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            get { return base.BackColor; }
+            set { base.BackColor = value.A < 255 ? Color.FromArgb(48, 48, 48) : value; }
         }
 
         protected override void OnDrawItem(DrawItemEventArgs e)

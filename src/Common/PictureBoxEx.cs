@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace Common
 {
     /// <summary>
-    /// 图片控件：悬停、按下时切换图片与背景色
+    /// 图片控件：悬停、按下时切换图片与背景色（ImageButton的基类）
     /// </summary>
     public class PictureBoxEx : PictureBox
     {

@@ -5,6 +5,7 @@ using static LORVEZA.Tests.Window;
 
 namespace LORVEZA.Tests
 {
+    [Collection("main window")]
     public class MainWindowTests
     {
         [Fact]

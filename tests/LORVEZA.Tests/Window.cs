@@ -10,16 +10,42 @@ using Common.HID;
 using HidApi;
 using LORVEZA;
 
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+[assembly: Xunit.CollectionBehavior(Xunit.CollectionBehavior.CollectionPerAssembly, DisableTestParallelization = true)]
 
 namespace LORVEZA.Tests
 {
+    /// <summary>All tests share one collection, so this runs once after the last of them.</summary>
+    public class TrayIconCleanup : IDisposable
+    {
+        public void Dispose()
+        {
+            Window.RemoveTrayIcon();
+        }
+    }
+
+    [Xunit.CollectionDefinition("main window")]
+    public class MainWindowCollection : Xunit.ICollectionFixture<TrayIconCleanup>
+    {
+    }
+
     /// <summary>
     /// Starts the main window as the program does and reaches its controls and handlers.
     /// </summary>
     static class Window
     {
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        private static LORVEZA_Mouse last;
+
+        /// <summary>
+        /// Takes the last window's tray icon down while X is still there; left to its finalizer
+        /// it fails once the display is gone and holds up the end of the run.
+        /// </summary>
+        public static void RemoveTrayIcon()
+        {
+            if (last != null)
+                Get<NotifyIcon>(last, "MG627Driver").Dispose();
+            last = null;
+        }
 
         /// <summary>
         /// A fresh main window on a mouse in the given G91_MOUSE mode, shown (Load runs) and then
@@ -35,10 +61,36 @@ namespace LORVEZA.Tests
             string xml = new MyXML().XMLFolderDir;
             if (Directory.Exists(xml))
                 Directory.Delete(xml, true);
-            LORVEZA_Mouse form = new LORVEZA_Mouse();
+            RemoveTrayIcon();
+            DeviceInfo.m_sCurConfigFile = null;
+            LORVEZA_Mouse form = last = new LORVEZA_Mouse();
             form.Show();
             Pump(300);
             return form;
+        }
+
+        /// <summary>A window with the mouse plugged in, once both settings reports of the start have arrived.</summary>
+        public static LORVEZA_Mouse StartWithMouse(string mode = null)
+        {
+            LORVEZA_Mouse form = Start(mode);
+            WaitFor(() => !DeviceInfo._findHidBll._myHid.isLoadComm && DeviceInfo.m_sCurConfigFile != null);
+            Pump(800);
+            return form;
+        }
+
+        /// <summary>Runs the action on the first open T, once one opens (a modal dialog blocks the caller).</summary>
+        public static void WhenOpen<T>(Action<T> action) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                T open = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (open == null)
+                    return;
+                timer.Stop();
+                action(open);
+            };
+            timer.Start();
         }
 
         public static T Get<T>(object owner, string name)
