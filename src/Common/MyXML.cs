@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
+using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
 
@@ -125,15 +126,63 @@ namespace Common
         }
 
         /// <summary>
-        /// 替换或添加编号为id的宏记录
+        /// 替换或添加编号为id的宏记录（ID、0x00、名字字节、宏数据）；宏名另存一份，读回时用来分开名字与数据
         /// </summary>
         public void UpdateProfileMacro(string path, ArrayList record, int id)
         {
             XElement root = XElement.Load(path);
             XElement macros = root.Element("Macros");
             macros.Elements("Macro").Where(m => (int)m.Attribute("ID") == id).Remove();
-            macros.Add(new XElement("Macro", new XAttribute("ID", id), string.Join(" ", record.Cast<object>().Select(b => Convert.ToByte(b).ToString()))));
+            string name = MacroNameList.myMouseMacroName.Find(m => m.MacroID == id).Name ?? "";
+            macros.Add(new XElement("Macro", new XAttribute("ID", id), new XAttribute("Name", name),
+                string.Join(" ", record.Cast<object>().Select(b => Convert.ToByte(b).ToString()))));
             root.Save(path);
+        }
+
+        /// <summary>
+        /// 读回配置文件：设置值与按键写入参数，返回宏（ID与名字）及其数据
+        /// </summary>
+        public List<KeyValuePair<MacroNameStruct, byte[]>> ReadConfig(string path, AdvencedSetting setting, List<NewMouseEntity> keys)
+        {
+            XElement root = XElement.Load(path);
+            int[] values = root.Element("Settings").Elements("Value").Select(v => (int)v).ToArray();
+            setting.DPIOne = values[0]; setting.DPITwo = values[1]; setting.DPIThree = values[2]; setting.DPIFour = values[3];
+            setting.CurrentDPILv = values[4]; setting.ReportRate = values[5]; setting.Height = values[6]; setting.HeightSwicth = values[7];
+            setting.LightLEDZA = values[8]; setting.LightLEDZB = values[9]; setting.LightLogo = values[10];
+            setting.DoubleClick = values[11]; setting.WheelSpeed = values[12];
+            keys.Clear();
+            foreach (XElement key in root.Element("Keys").Elements("Key"))
+                keys.Add(new NewMouseEntity
+                {
+                    USBID = (byte)(int)key.Attribute("USBID"), byte1 = (byte)(int)key.Attribute("byte1"), byte2 = (byte)(int)key.Attribute("byte2"),
+                    byte3 = (byte)(int)key.Attribute("byte3"), USBHookID = (byte)(int)key.Attribute("USBHookID"), USBName = (string)key.Attribute("USBName")
+                });
+            List<KeyValuePair<MacroNameStruct, byte[]>> macros = new List<KeyValuePair<MacroNameStruct, byte[]>>();
+            foreach (XElement macro in root.Element("Macros").Elements("Macro"))
+            {
+                MacroNameStruct name = new MacroNameStruct { MacroID = (int)macro.Attribute("ID"), Name = (string)macro.Attribute("Name") };
+                byte[] record = macro.Value.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(byte.Parse).ToArray();
+                macros.Add(new KeyValuePair<MacroNameStruct, byte[]>(name, record.Skip(2 + Encoding.Unicode.GetByteCount(name.Name)).ToArray()));
+            }
+            return macros;
+        }
+
+        public void SetCurrentProfile(string db, string name)
+        {
+            XElement root = XElement.Load(db);
+            root.SetAttributeValue("Current", name);
+            root.Save(db);
+        }
+
+        /// <summary>
+        /// 从数据库中去掉配置并删除其文件
+        /// </summary>
+        public void DeleteProfile(string db, string name)
+        {
+            XElement root = XElement.Load(db);
+            root.Elements("Profile").Where(p => p.Value == name).Remove();
+            root.Save(db);
+            File.Delete(Path.Combine(Path.GetDirectoryName(db), name));
         }
 
         /// <summary>

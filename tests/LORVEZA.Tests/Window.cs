@@ -52,14 +52,14 @@ namespace LORVEZA.Tests
         /// hidden by the program itself. The mouse is one static object, so the earlier windows'
         /// handlers are taken off it first.
         /// </summary>
-        public static LORVEZA_Mouse Start(string mode)
+        public static LORVEZA_Mouse Start(string mode, bool keepProfiles = false)
         {
             foreach (string name in new[] { "Init_event", "MacroDataSave_Event", "GetSynchronization_Event", "DPIStateSyn_Event" })
                 typeof(HIDCommonClass).GetField(name, All).SetValue(DeviceInfo._findHidBll._myHid, null);
             SimulatedMouse.Reset(mode);
             MacroNameList.myMouseMacroName.Clear();
             string xml = new MyXML().XMLFolderDir;
-            if (Directory.Exists(xml))
+            if (Directory.Exists(xml) && !keepProfiles)
                 Directory.Delete(xml, true);
             RemoveTrayIcon();
             DeviceInfo.m_sCurConfigFile = null;
@@ -70,9 +70,9 @@ namespace LORVEZA.Tests
         }
 
         /// <summary>A window with the mouse plugged in, once both settings reports of the start have arrived.</summary>
-        public static LORVEZA_Mouse StartWithMouse(string mode = null)
+        public static LORVEZA_Mouse StartWithMouse(string mode = null, bool keepProfiles = false)
         {
-            LORVEZA_Mouse form = Start(mode);
+            LORVEZA_Mouse form = Start(mode, keepProfiles);
             WaitFor(() => !DeviceInfo._findHidBll._myHid.isLoadComm && DeviceInfo.m_sCurConfigFile != null);
             Pump(800);
             return form;

@@ -99,6 +99,32 @@ namespace Common.HID
                 answered.WaitOne(1000);
         }
 
+        /// <summary>
+        /// 写入全部设置（15 02），排列与主界面“应用”相同：DPI块、灯光块、按键表
+        /// </summary>
+        public void SendSettings(AdvencedSetting setting, List<NewMouseEntity> keys)
+        {
+            byte[] writedata = new byte[65];
+            byte[] head = { 0x15, 0x02, 0xa5, (byte)setting.DPIOne, (byte)setting.DPITwo, (byte)setting.DPIThree, (byte)setting.DPIFour,
+                (byte)setting.CurrentDPILv, (byte)setting.ReportRate, (byte)setting.Height, 0xa5, (byte)setting.LightLEDZA,
+                (byte)setting.LightLEDZB, (byte)setting.LightLogo, (byte)setting.HeightSwicth, 0xa5, 0x24 };
+            head.CopyTo(writedata, 1);
+            for (int i = 0; i < keys.Count; i++)
+                new[] { keys[i].USBID, keys[i].byte1, keys[i].byte2, keys[i].byte3 }.CopyTo(writedata, 18 + 4 * i);
+            SendToDevice64(writedata);
+        }
+
+        /// <summary>
+        /// 老固件写DPI块（0B 01）：四档DPI、当前档、报告率、高度
+        /// </summary>
+        public void SendDPI(AdvencedSetting setting)
+        {
+            byte[] writedata = new byte[65];
+            new byte[] { 0x0B, 0x01, (byte)setting.DPIOne, (byte)setting.DPITwo, (byte)setting.DPIThree, (byte)setting.DPIFour,
+                (byte)setting.CurrentDPILv, (byte)setting.ReportRate, (byte)setting.Height }.CopyTo(writedata, 1);
+            SendToDevice64(writedata);
+        }
+
         public byte[] Changecode(string name)
         {
             return Encoding.Unicode.GetBytes(name);
