@@ -32,19 +32,6 @@ namespace LORVEZA.Tests
             return form.Controls.GetChildIndex(Get<PictureBox>(form, "NoFindDriver")) < form.Controls.Count - 1;
         }
 
-        /// <summary>The settings report the mouse answers to 15 01 right now.</summary>
-        private static byte[] ReadFromMouse()
-        {
-            byte[] answer = null;
-            HIDCommonClass.GetSynchronization handler = report => answer = report;
-            Hid.GetSynchronization_Event += handler;
-            Hid.SendToDevice64(new byte[65] { 0, 0x15, 0x01, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 });
-            WaitFor(() => answer != null);
-            Hid.GetSynchronization_Event -= handler;
-            Pump(700);
-            return answer;
-        }
-
         /// <summary>Opens the key dialog from a key button and picks the hot-key entry 复制 (225), then OK.</summary>
         private static void EditKeyToCopy(LORVEZA_Mouse form, string button)
         {

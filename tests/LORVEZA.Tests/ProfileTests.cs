@@ -53,7 +53,6 @@ namespace LORVEZA.Tests
         {
             WhenOpen<G91ConfigSetting>(dialog => { action(dialog); dialog.Close(); });
             Click(form, "btnMouseSetting_MouseClick", null);
-            form.MySettingConfig.Dispose();
         }
 
         private static void Choose(G91ConfigSetting dialog, string name)

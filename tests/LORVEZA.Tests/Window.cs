@@ -37,13 +37,17 @@ namespace LORVEZA.Tests
         private static LORVEZA_Mouse last;
 
         /// <summary>
-        /// Takes the last window's tray icon down while X is still there; left to its finalizer
-        /// it fails once the display is gone and holds up the end of the run.
+        /// Takes the last window's tray icon and its owned dialogs down while X is still there;
+        /// left to their finalizers they fail once the display is gone and hold up the end of the run.
         /// </summary>
         public static void RemoveTrayIcon()
         {
             if (last != null)
+            {
                 Get<NotifyIcon>(last, "MG627Driver").Dispose();
+                foreach (Form owned in last.OwnedForms)
+                    owned.Dispose();
+            }
             last = null;
         }
 
@@ -78,6 +82,19 @@ namespace LORVEZA.Tests
             return form;
         }
 
+        /// <summary>The settings report the mouse answers to 15 01 right now.</summary>
+        public static byte[] ReadFromMouse()
+        {
+            byte[] answer = null;
+            HIDCommonClass.GetSynchronization handler = report => answer = report;
+            DeviceInfo._findHidBll._myHid.GetSynchronization_Event += handler;
+            DeviceInfo._findHidBll._myHid.SendToDevice64(new byte[65] { 0, 0x15, 0x01, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 });
+            WaitFor(() => answer != null);
+            DeviceInfo._findHidBll._myHid.GetSynchronization_Event -= handler;
+            Pump(700);
+            return answer;
+        }
+
         /// <summary>Runs the action on the first open T, once one opens (a modal dialog blocks the caller).</summary>
         public static void WhenOpen<T>(Action<T> action) where T : Form
         {
@@ -95,12 +112,18 @@ namespace LORVEZA.Tests
 
         public static T Get<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, All).GetValue(owner);
+            Type type = owner.GetType();
+            while (type.GetField(name, All) == null)
+                type = type.BaseType;
+            return (T)type.GetField(name, All).GetValue(owner);
         }
 
         public static void Call(object owner, string name, params object[] args)
         {
-            owner.GetType().GetMethod(name, All).Invoke(owner, args);
+            Type type = owner.GetType();
+            while (type.GetMethod(name, All) == null)
+                type = type.BaseType;
+            type.GetMethod(name, All).Invoke(owner, args);
         }
 
         /// <summary>A handler with its (sender, MouseEventArgs) form.</summary>
