@@ -40,8 +40,18 @@ namespace Common.HID
         public IntPtr frmMainHandle;
 
         private HidDevice device;
+
+        /// <summary>
+        /// 鼠标是否已打开（固件升级前检查）
+        /// </summary>
+        public bool IsOpen
+        {
+            get { return device != null; }
+        }
         private readonly AutoResetEvent answered = new AutoResetEvent(false);
         private readonly List<MacroNameStruct> macroDirectory = new List<MacroNameStruct>();
+        private readonly Queue<MethodInvoker> pendingInit = new Queue<MethodInvoker>();
+        private bool raisingInit;
 
         /// <summary>
         /// 查找并打开鼠标（正常模式或升级模式），找到时返回true并发出Init_event
@@ -64,7 +74,7 @@ namespace Common.HID
             DeviceState state = found.ProductId == UpdateProductID ? DeviceState.Slow
                 : MyCurrentVer == CurrentVer.Two ? DeviceState.Null : DeviceState.One;
             bool isAppUp = isMouseUpdate;
-            RaiseOnWindow(delegate { if (Init_event != null) Init_event(state, isAppUp); });
+            RaiseOnWindow(delegate { RaiseInit(state, isAppUp); });
             return true;
         }
 
@@ -142,8 +152,7 @@ namespace Common.HID
                     if (device != null)
                     {
                         Close();
-                        if (Init_event != null)
-                            Init_event(DeviceState.Stop, isMouseUpdate);
+                        RaiseInit(DeviceState.Stop, isMouseUpdate);
                     }
                     break;
             }
@@ -165,6 +174,27 @@ namespace Common.HID
                 answered.Set();
                 byte[] received = report;
                 RaiseOnWindow(delegate { Dispatch(received); });
+            }
+        }
+
+        /// <summary>
+        /// Init_event handlers open modal windows (firmware update, old-firmware prompt); an event
+        /// raised meanwhile waits until the running handler returns, so the states arrive in order.
+        /// </summary>
+        private void RaiseInit(DeviceState state, bool isAppUp)
+        {
+            pendingInit.Enqueue(delegate { if (Init_event != null) Init_event(state, isAppUp); });
+            if (raisingInit)
+                return;
+            raisingInit = true;
+            try
+            {
+                while (pendingInit.Count > 0)
+                    pendingInit.Dequeue()();
+            }
+            finally
+            {
+                raisingInit = false;
             }
         }
 
