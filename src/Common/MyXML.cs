@@ -212,10 +212,13 @@ namespace Common
         #endregion
 
         /// <summary>
-        /// NewsTask的一轮：检查新闻（尚无新闻服务时不做任何事）
+        /// NewsTask的一轮（与主界面 Reflectiondll 的一次轮询相同）：有新任务时在界面线程上打开它
         /// </summary>
         public void CheckNews(Form owner)
         {
+            Common.Entity.TaskEntity task = new AutoUpdateServer.Up().CheckNews();
+            if (task.GetNews)
+                owner.Invoke(new EventHandler(delegate { FL600.G91TaskForm.ShowTask(task); }));
         }
     }
 }

@@ -66,6 +66,7 @@ namespace LORVEZA.Tests
             if (Directory.Exists(xml) && !keepProfiles)
                 Directory.Delete(xml, true);
             RemoveTrayIcon();
+            SetAutoUpdate(false);
             DeviceInfo.m_sCurConfigFile = null;
             LORVEZA_Mouse form = last = new LORVEZA_Mouse();
             form.Show();
@@ -108,6 +109,18 @@ namespace LORVEZA.Tests
                 action(open);
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// Sets the auto-update flag in the program's DriverInfo.xml; tests start with it off, so
+        /// that no window asks the update server unless a test means it to.
+        /// </summary>
+        public static void SetAutoUpdate(bool on)
+        {
+            string file = Path.Combine(Path.GetDirectoryName(typeof(LORVEZA_Mouse).Assembly.Location), "DataFile", "DriverInfo.xml");
+            System.Xml.Linq.XElement info = System.Xml.Linq.XElement.Load(file);
+            info.Element("AutoUpdate").Value = on ? "1" : "0";
+            info.Save(file);
         }
 
         public static T Get<T>(object owner, string name)
