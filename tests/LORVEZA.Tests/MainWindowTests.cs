@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Common;
 using Xunit;
@@ -65,6 +66,17 @@ namespace LORVEZA.Tests
             Assert.Equal(0, form.MyAdvenced.DPITwo);
             Assert.Equal("4000", Get<Label>(form, "labDPIX2").Text);
             Assert.Equal("4000", form.ValueToDPIvalue(10));
+        }
+    
+        [Fact]
+        public void TheHelpButtonOpensTheShippedHelpDocument()
+        {
+            // pichelp_Click opens this path below the program's folder (Application.StartupPath when run).
+            string help = System.IO.Path.GetDirectoryName(typeof(LORVEZA_Mouse).Assembly.Location) + @"//DataFile//HelpFile//G91Pro驱动使用说明.xps";
+
+            byte[] document = System.IO.File.ReadAllBytes(help);
+            Assert.Equal(new byte[] { (byte)'P', (byte)'K' }, document.Take(2));
+            Assert.Contains("FixedDocumentSequence.fdseq", System.Text.Encoding.ASCII.GetString(document));
         }
     }
 }
