@@ -135,6 +135,33 @@ namespace Common.HID
             SendToDevice64(writedata);
         }
 
+        /// <summary>
+        /// 读取设置（15 01），回应经 GetSynchronization_Event 发出
+        /// </summary>
+        public void ReadSettings()
+        {
+            byte[] writedata = new byte[65];
+            writedata[1] = 0x15;
+            writedata[2] = 0x01;
+            SendToDevice64(writedata);
+        }
+
+        /// <summary>
+        /// 写入一个宏：名字（07 04 id 长度 名字）与步骤（07 05 id 字节数 步骤）
+        /// </summary>
+        public void SendMacro(int id, string name, byte[] steps)
+        {
+            byte[] nameBytes = Changecode(name);
+            byte[] writename = new byte[65];
+            new byte[] { 0x07, 0x04, (byte)id, (byte)nameBytes.Length }.CopyTo(writename, 1);
+            nameBytes.CopyTo(writename, 5);
+            SendToDevice64(writename);
+            byte[] writesteps = new byte[65];
+            new byte[] { 0x07, 0x05, (byte)id, (byte)steps.Length }.CopyTo(writesteps, 1);
+            steps.CopyTo(writesteps, 5);
+            SendToDevice64(writesteps);
+        }
+
         public byte[] Changecode(string name)
         {
             return Encoding.Unicode.GetBytes(name);
@@ -221,10 +248,7 @@ namespace Common.HID
                         MacroNameList.myMouseMacroName.Clear();
                         MacroNameList.myMouseMacroName.AddRange(macroDirectory);
                         macroDirectory.Clear();
-                        byte[] writedata = new byte[65];
-                        writedata[1] = 0x15;
-                        writedata[2] = 0x01;
-                        SendToDevice64(writedata);
+                        ReadSettings();
                     }
                     break;
                 case 0x0701:

@@ -79,23 +79,7 @@ namespace LORVEZA.Mouse
             List<NewMouseEntity> keys = new List<NewMouseEntity>();
             HIDCommonClass hid = DeviceInfo._findHidBll._myHid;
             foreach (KeyValuePair<MacroNameStruct, byte[]> macro in MyXml.ReadConfig(path, setting, keys))
-            {
-                byte[] nameBytes = hid.Changecode(macro.Key.Name);
-                byte[] writename = new byte[65];
-                writename[1] = 0x07;
-                writename[2] = 0x04;
-                writename[3] = (byte)macro.Key.MacroID;
-                writename[4] = (byte)nameBytes.Length;
-                nameBytes.CopyTo(writename, 5);
-                hid.SendToDevice64(writename);
-                byte[] writesteps = new byte[65];
-                writesteps[1] = 0x07;
-                writesteps[2] = 0x05;
-                writesteps[3] = (byte)macro.Key.MacroID;
-                writesteps[4] = (byte)macro.Value.Length;
-                macro.Value.CopyTo(writesteps, 5);
-                hid.SendToDevice64(writesteps);
-            }
+                hid.SendMacro(macro.Key.MacroID, macro.Key.Name, macro.Value);
             WriteSettings(setting, keys);
             MyXml.SetCurrentProfile(DeviceInfo.m_sDataBaseFileDir, name);
             DeviceInfo.m_sCurConfigFile = path;

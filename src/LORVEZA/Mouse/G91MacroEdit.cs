@@ -179,27 +179,12 @@ namespace LORVEZA.Mouse
                 ShowMessage("请输入1到8个字的宏名！");
                 return;
             }
-            HIDCommonClass hid = DeviceInfo._findHidBll._myHid;
-            byte[] nameBytes = hid.Changecode(name);
-            byte[] writename = new byte[65];
-            writename[1] = 0x07;
-            writename[2] = 0x04;
-            writename[3] = (byte)MacroID;
-            writename[4] = (byte)nameBytes.Length;
-            nameBytes.CopyTo(writename, 5);
-            hid.SendToDevice64(writename);
-            byte[] writesteps = new byte[65];
-            writesteps[1] = 0x07;
-            writesteps[2] = 0x05;
-            writesteps[3] = (byte)MacroID;
-            writesteps[4] = (byte)steps.Count;
-            steps.CopyTo(writesteps, 5);
-            hid.SendToDevice64(writesteps);
+            DeviceInfo._findHidBll._myHid.SendMacro(MacroID, name, steps.ToArray());
 
             MacroNameList.myMouseMacroName.RemoveAll(m => m.MacroID == MacroID);
             MacroNameList.myMouseMacroName.Add(new MacroNameStruct { MacroID = MacroID, Name = name });
             ArrayList record = new ArrayList { (byte)MacroID, (byte)0x00 };
-            record.AddRange(nameBytes);
+            record.AddRange(DeviceInfo._findHidBll._myHid.Changecode(name));
             record.AddRange(steps);
             MyXml.UpdateProfileMacro(DeviceInfo.m_sCurConfigFile, record, MacroID);
             int saved = MacroID;
@@ -234,10 +219,7 @@ namespace LORVEZA.Mouse
                 }
             }
             hid.SendSettings(MyAdvenced, MyMouseEntitysList);
-            byte[] read = new byte[65];
-            read[1] = 0x15;
-            read[2] = 0x01;
-            hid.SendToDevice64(read);
+            hid.ReadSettings();
             MacroID = 0;
             txtName.Text = string.Empty;
             ClearSteps();
