@@ -32,7 +32,7 @@ namespace HidApi
             Reset(Environment.GetEnvironmentVariable("G91_MOUSE"));
         }
 
-        /// <summary>Factory state in the given G91_MOUSE mode.</summary>
+        /// <summary>Factory state in the given G91_MOUSE mode, with no window registered yet.</summary>
         public static void Reset(string mode)
         {
             lock (sync)
@@ -48,6 +48,7 @@ namespace HidApi
                 if (connection != null)
                     connection.End();
                 connection = null;
+                window = IntPtr.Zero;
             }
         }
 

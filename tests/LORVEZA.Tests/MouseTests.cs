@@ -152,6 +152,25 @@ namespace LORVEZA.Tests
         }
 
         [Fact]
+        public void AMousePluggedInAfterAStartWithoutOneIsFoundAndNoMouseIsNoOldMouse()
+        {
+            Hid.MyCurrentVer = HIDCommonClass.CurrentVer.One;   // as in a new process
+            LORVEZA_Mouse form = Start("none");
+            SetAutoUpdate(true);
+            bool prompted = false;
+            WhenOpen<LORVEZA.FW.G91UpdateShow>(prompt => { prompted = true; prompt.Close(); });
+            form.GetUPUserInfro();
+
+            SimulatedMouse.Command("plug");
+            Assert.True(WaitFor(() => !OverlayInFront(form)));
+            Assert.True(WaitFor(() => !Hid.isLoadComm));
+            Pump(800);
+            Assert.Equal(FactoryNames, KeyTexts(form));
+            Assert.Equal("驱动V1.3 ,FW2.1.3", Get<Label>(form, "labVer").Text);
+            Assert.False(prompted);
+        }
+
+        [Fact]
         public void AKeyBoundToAMacroShowsTheMacroName()
         {
             LORVEZA_Mouse form = StartWithMouse();

@@ -59,6 +59,7 @@ namespace Common.HID
         public bool ExitfindMyDeviceMouse()
         {
             Close();
+            HidDevice.RegisterDeviceNotification(frmMainHandle);
             HidDevice found = HidDevice.Open(VendorID, ProductID) ?? HidDevice.Open(VendorID, UpdateProductID);
             if (found == null)
                 return false;
@@ -66,7 +67,6 @@ namespace Common.HID
             MyCurrentVer = FWver >= 0x0200 ? CurrentVer.Two : CurrentVer.One;
             isLoadComm = true;
             device = found;
-            HidDevice.RegisterDeviceNotification(frmMainHandle);
             Thread reader = new Thread(() => ReadReports(found));
             reader.IsBackground = true;
             reader.Start();
@@ -189,6 +189,7 @@ namespace Common.HID
         {
             HidDevice current = device;
             device = null;
+            MyCurrentVer = CurrentVer.Two; // 没有打开的鼠标不算老固件
             if (current != null)
                 current.Close();
         }
