@@ -187,6 +187,11 @@ namespace HidApi
                         connection.End();
                         connection = null;
                         break;
+                    default:
+                        // Firmware below 2.0 takes a report with no command as its key table, 9 x 4 bytes from byte 0.
+                        if (version < 0x0200)
+                            Array.Copy(report, 0, settings, 15, 36);
+                        break;
                 }
             }
         }

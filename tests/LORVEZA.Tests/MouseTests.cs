@@ -101,6 +101,19 @@ namespace LORVEZA.Tests
         }
 
         [Fact]
+        public void OldFirmwareTakesTheKeyTableThatApplyWrites()
+        {
+            LORVEZA_Mouse form = StartWithMouse("old");
+            EditKeyToCopy(form, "btnUSB3");
+
+            WhenOpen<G91Message>(message => message.Close());
+            Click(form, "Apply_MouseClick", null);
+
+            byte[] stored = ReadFromMouse();
+            Assert.Equal(new byte[] { 208, 209, 225 }, new[] { stored[18], stored[18 + 4], stored[18 + 2 * 4] });
+        }
+
+        [Fact]
         public void CancelShowsTheMouseSettingsAgain()
         {
             LORVEZA_Mouse form = StartWithMouse();

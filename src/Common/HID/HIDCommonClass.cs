@@ -91,7 +91,9 @@ namespace Common.HID
 
         public void SendToDevice64(byte[] writedata)
         {
-            SendToDevice64(writedata, false, 0x00);
+            HidDevice current = device;
+            if (current != null)
+                current.Write(writedata);
         }
 
         /// <summary>
@@ -99,12 +101,9 @@ namespace Common.HID
         /// </summary>
         public void SendToDevice64(byte[] writedata, bool wait, byte reportId)
         {
-            HidDevice current = device;
-            if (current == null)
-                return;
             writedata[0] = reportId;
             answered.Reset();
-            current.Write(writedata);
+            SendToDevice64(writedata);
             if (wait)
                 answered.WaitOne(1000);
         }
