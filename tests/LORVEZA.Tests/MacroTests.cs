@@ -33,6 +33,14 @@ namespace LORVEZA.Tests
             }
         }
 
+        /// <summary>The key messages Windows sends the focused control: WM_KEYDOWN, WM_CHAR, WM_KEYUP.</summary>
+        private static void Type(Control focused, params Keys[] keys)
+        {
+            foreach (Keys key in keys)
+                foreach (int message in new[] { 0x100, 0x102, 0x101 })
+                    Call(focused, "WndProc", Message.Create(focused.Handle, message, new IntPtr(message == 0x102 ? char.ToLower((char)key) : (int)key), IntPtr.Zero));
+        }
+
         private static void Record(G91MacroEdit editor, string name, params Keys[] keys)
         {
             Get<TextBox>(editor, "txtName").Text = name;
@@ -83,6 +91,28 @@ namespace LORVEZA.Tests
             byte[] stored = ReadFromMouse();
             Assert.Equal(new byte[] { 255, 1 }, stored.Skip(18 + 4 * 7).Take(2));
             Assert.Equal(new[] { "连击" }, MouseDirectory().Select(m => m.Name));
+        }
+
+        [Fact]
+        public void RecordingTakesTheTypedKeysAsStepsAndNotIntoTheName()
+        {
+            LORVEZA_Mouse form = StartWithMouse();
+            string name = null;
+            int steps = 0;
+
+            InEditor(form, editor =>
+            {
+                TextBox box = Get<TextBox>(editor, "txtName");
+                box.Text = "test1";
+                Click(editor, "btnNew_MouseUp", null);
+                Click(editor, "btnRecord_MouseUp", null);
+                Type(box, Keys.A, Keys.B, Keys.C);
+                name = box.Text;
+                steps = Get<ListBox>(editor, "lstSteps").Items.Count;
+            });
+
+            Assert.Equal("test1", name);
+            Assert.Equal(6, steps);
         }
 
         [Fact]

@@ -141,11 +141,13 @@ namespace LORVEZA.Mouse
 
         private void G91MacroEdit_KeyDown(object sender, KeyEventArgs e)
         {
+            e.SuppressKeyPress = recording;
             AddStep(1, e.KeyCode);
         }
 
         private void G91MacroEdit_KeyUp(object sender, KeyEventArgs e)
         {
+            e.SuppressKeyPress = recording;
             AddStep(2, e.KeyCode);
         }
 
