@@ -140,6 +140,16 @@ namespace Common
         }
 
         /// <summary>
+        /// 去掉编号为id的宏记录
+        /// </summary>
+        public void DeleteProfileMacro(string path, int id)
+        {
+            XElement root = XElement.Load(path);
+            root.Element("Macros").Elements("Macro").Where(m => (int)m.Attribute("ID") == id).Remove();
+            root.Save(path);
+        }
+
+        /// <summary>
         /// 读回配置文件：设置值与按键写入参数，返回宏（ID与名字）及其数据
         /// </summary>
         public List<KeyValuePair<MacroNameStruct, byte[]>> ReadConfig(string path, AdvencedSetting setting, List<NewMouseEntity> keys)

@@ -161,7 +161,7 @@ namespace LORVEZA.Tests
         }
 
         [Fact]
-        public void DeleteDropsTheMacroAndPutsItsKeyBackOnTheFactoryFunction()
+        public void DeleteDropsTheMacroFromTheMouseAndTheProfileAndPutsItsKeyBackOnTheFactoryFunction()
         {
             LORVEZA_Mouse form = StartWithMouse();
             InEditor(form, editor => Record(editor, "删我", Keys.Z));
@@ -177,6 +177,9 @@ namespace LORVEZA.Tests
             Assert.Empty(MacroNameList.myMouseMacroName);
             Assert.Equal(new byte[] { 213, 0 }, ReadFromMouse().Skip(18 + 4 * 7).Take(2));
             Assert.Empty(MouseDirectory());
+            List<NewMouseEntity> profileKeys = new List<NewMouseEntity>();
+            Assert.Empty(new MyXML().ReadConfig(DeviceInfo.m_sCurConfigFile, new AdvencedSetting(), profileKeys));
+            Assert.Equal(213, profileKeys[7].USBID);
         }
     }
 }

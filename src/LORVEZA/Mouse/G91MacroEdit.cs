@@ -197,7 +197,7 @@ namespace LORVEZA.Mouse
 
         #region 删除
         /// <summary>
-        /// 删除宏（07 06）；用到它的按键恢复出厂功能，写入设置（15 02）后重新读取（15 01）
+        /// 删除宏（07 06）；用到它的按键恢复出厂功能，写入设置（15 02）与当前配置（去掉宏记录）后重新读取（15 01）
         /// </summary>
         private void btnDelete_MouseUp(object sender, MouseEventArgs e)
         {
@@ -221,6 +221,8 @@ namespace LORVEZA.Mouse
                 }
             }
             hid.SendSettings(MyAdvenced, MyMouseEntitysList);
+            MyXml.ModifyConfig(DeviceInfo.m_sCurConfigFile, MyMouseEntitysList, MyAdvenced);
+            MyXml.DeleteProfileMacro(DeviceInfo.m_sCurConfigFile, MacroID);
             hid.ReadSettings();
             MacroID = 0;
             txtName.Text = string.Empty;
