@@ -97,7 +97,8 @@ namespace Common
                 return;
             XElement root = XElement.Load(db);
             root.Add(new XElement("Profile", name));
-            root.SetAttributeValue("Current", name);
+            if (string.IsNullOrEmpty((string)root.Attribute("Current")))
+                root.SetAttributeValue("Current", name);
             root.Save(db);
         }
 

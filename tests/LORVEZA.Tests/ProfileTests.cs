@@ -176,6 +176,23 @@ namespace LORVEZA.Tests
         }
 
         [Fact]
+        public void ADeletedFirstProfileComesBackWithoutTakingOverTheCurrentOne()
+        {
+            LORVEZA_Mouse form = StartWithMouse();
+            InConfig(form, dialog => Click(dialog, "btnNew_MouseUp", null));
+            InConfig(form, dialog => { Choose(dialog, "配置_1.xml"); Click(dialog, "btnDelete_MouseUp", null); });
+
+            Click(form, "btnHY_MouseClick", null);
+            Assert.True(WaitFor(() => File.Exists(Profile("配置_1.xml"))));
+            EditKeyToCopy(form, "btnUSB3");
+            Apply(form);
+
+            Assert.Equal("配置_2.xml", Xml.ReadDataBase(Xml.DataBaseFileDir));
+            Assert.Equal(225, KeysOf("配置_2.xml")[2].USBID);
+            Assert.Equal(210, KeysOf("配置_1.xml")[2].USBID);
+        }
+
+        [Fact]
         public void ModifyConfigKeepsTheMacroRecordsAndAMacroIsReplacedNotAddedTwice()
         {
             Directory.CreateDirectory(Xml.XMLFolderDir);

@@ -60,6 +60,7 @@ namespace LORVEZA.Mouse
             string name = "配置_" + number + ".xml";
             MyXml.WriteConfigDetail(Path.Combine(DeviceInfo.m_sXmlFolderDir, name), MyXml.InitConfigArray(main.MyAdvenced), main.MyMouseEntitysList);
             MyXml.CreateDataBaseXML(DeviceInfo.m_sDataBaseFileDir, name, false);
+            MyXml.SetCurrentProfile(DeviceInfo.m_sDataBaseFileDir, name);
             DeviceInfo.m_sCurConfigFile = Path.Combine(DeviceInfo.m_sXmlFolderDir, name);
             LoadProfiles();
         }
