@@ -13,7 +13,6 @@ namespace AutoUpdateServer
     /// </summary>
     public class Up
     {
-        private static readonly object store = new object();
         private readonly string address;
 
         /// <summary>
@@ -42,28 +41,25 @@ namespace AutoUpdateServer
             byte[] data = address != null ? GetUserInfro.Fetch(address + "news.xml") : null;
             if (data == null)
                 return new TaskEntity();
-            lock (store)
+            string file = StoreFile();
+            XElement local = File.Exists(file) ? XElement.Load(file) : new XElement("News");
+            foreach (XElement task in XElement.Load(new MemoryStream(data)).Elements("Task"))
             {
-                string file = StoreFile();
-                XElement local = File.Exists(file) ? XElement.Load(file) : new XElement("News");
-                foreach (XElement task in XElement.Load(new MemoryStream(data)).Elements("Task"))
-                {
-                    if (local.Elements("Task").Any(t => (string)t.Attribute("Id") == (string)task.Attribute("Id")))
-                        continue;
-                    if ((string)task.Attribute("Picture") != null)
-                        task.SetAttributeValue("Picture", address + (string)task.Attribute("Picture"));
-                    local.Add(task);
-                    Directory.CreateDirectory(Path.GetDirectoryName(file));
-                    local.Save(file);
-                    return ToTask(task);
-                }
+                if (local.Elements("Task").Any(t => (string)t.Attribute("Id") == (string)task.Attribute("Id")))
+                    continue;
+                if ((string)task.Attribute("Picture") != null)
+                    task.SetAttributeValue("Picture", address + (string)task.Attribute("Picture"));
+                local.Add(task);
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                local.Save(file);
+                return ToTask(task);
             }
             return new TaskEntity();
         }
 
         private static string StoreFile()
         {
-            return Path.Combine(DeviceInfo.m_sXmlFolderDir ?? new MyXML().XMLFolderDir, "News.xml");
+            return Path.Combine(DeviceInfo.m_sXmlFolderDir, "News.xml");
         }
 
         private static TaskEntity ToTask(XElement task)
@@ -71,7 +67,6 @@ namespace AutoUpdateServer
             return new TaskEntity
             {
                 GetNews = true,
-                Id = (string)task.Attribute("Id"),
                 TaskType = (string)task.Attribute("Type"),
                 Title = (string)task.Attribute("Title"),
                 Text = (string)task.Attribute("Text"),

@@ -13,8 +13,6 @@ namespace Common
     {
         public static void CreateControlRegion(Control control, Bitmap bitmap)
         {
-            if (control == null || bitmap == null)
-                return;
             GraphicsPath path = new GraphicsPath();
             Rectangle rect = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
             BitmapData data = bitmap.LockBits(rect, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);

@@ -7,7 +7,6 @@ namespace Common.Entity
     {
         public bool GetNews;
         public string TaskType;
-        public string Id;
         public string Title;
         public string Text;
         /// <summary>

@@ -48,7 +48,6 @@ namespace Common.HID
         {
             get { return device != null; }
         }
-        private readonly AutoResetEvent answered = new AutoResetEvent(false);
         private readonly List<MacroNameStruct> macroDirectory = new List<MacroNameStruct>();
         private readonly Queue<MethodInvoker> pendingInit = new Queue<MethodInvoker>();
         private bool raisingInit;
@@ -97,15 +96,12 @@ namespace Common.HID
         }
 
         /// <summary>
-        /// 发送一个报告；wait为true时等鼠标回应，最多1秒
+        /// 以reportId为第0字节发送一个报告
         /// </summary>
         public void SendToDevice64(byte[] writedata, bool wait, byte reportId)
         {
             writedata[0] = reportId;
-            answered.Reset();
             SendToDevice64(writedata);
-            if (wait)
-                answered.WaitOne(1000);
         }
 
         /// <summary>
@@ -198,7 +194,6 @@ namespace Common.HID
             byte[] report;
             while ((report = source.Read()) != null)
             {
-                answered.Set();
                 byte[] received = report;
                 RaiseOnWindow(delegate { Dispatch(received); });
             }

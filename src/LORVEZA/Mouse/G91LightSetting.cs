@@ -1,6 +1,5 @@
 using CCWin;
 using Common;
-using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -30,9 +29,9 @@ namespace LORVEZA.Mouse
             string[] levels = { "关闭", "1级", "2级", "3级" };
             foreach (MyComoBoxEx combo in new[] { myComZoneA, myComZoneB, myComLogo })
                 combo.Items.AddRange(levels);
-            myComZoneA.SelectedIndex = Math.Min(Math.Max(MyAdvenced.LightLEDZA, 0), 3);
-            myComZoneB.SelectedIndex = Math.Min(Math.Max(MyAdvenced.LightLEDZB, 0), 3);
-            myComLogo.SelectedIndex = Math.Min(Math.Max(MyAdvenced.LightLogo, 0), 3);
+            myComZoneA.SelectedIndex = MyAdvenced.LightLEDZA;
+            myComZoneB.SelectedIndex = MyAdvenced.LightLEDZB;
+            myComLogo.SelectedIndex = MyAdvenced.LightLogo;
         }
 
         private void btnOk_MouseUp(object sender, MouseEventArgs e)

@@ -27,7 +27,7 @@ namespace LORVEZA.Mouse
             this.MyAdvenced = MyAdvenced;
             this.MyMouseEntitysList = MyMouseEntitysList;
             myComReport.Items.AddRange(new string[] { "1000Hz", "500Hz", "250Hz", "125Hz" });
-            myComReport.SelectedIndex = Math.Min(Math.Max(MyAdvenced.ReportRate, 0), 3);
+            myComReport.SelectedIndex = MyAdvenced.ReportRate;
         }
 
         private void btnOk_MouseUp(object sender, MouseEventArgs e)

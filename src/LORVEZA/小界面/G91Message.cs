@@ -8,13 +8,12 @@ using System.Windows.Forms;
 namespace LORVEZA.小界面
 {
     /// <summary>
-    /// 提示框：type 1 只有确认按钮；type 2 有确认与取消（DialogResult OK / Cancel）
+    /// 提示框：提示文字与一个确认按钮（各处都以 type 1 调用）
     /// </summary>
     public class G91Message : SkinMain
     {
         private Label labText;
         private ImageButton btnOk;
-        private ImageButton btnCanel;
         private PictureBoxEx btnClose;
         private IContainer components = null;
 
@@ -22,12 +21,6 @@ namespace LORVEZA.小界面
         {
             InitializeComponent();
             labText.Text = text;
-            if (type == 1)
-            {
-                // 只有一个按钮时居中显示
-                btnCanel.Visible = false;
-                btnOk.Left = (ClientSize.Width - btnOk.Width) / 2;
-            }
         }
 
         private void G91Message_MouseDown(object sender, MouseEventArgs e)
@@ -57,10 +50,8 @@ namespace LORVEZA.小界面
         {
             this.labText = new System.Windows.Forms.Label();
             this.btnOk = new Common.ImageButton();
-            this.btnCanel = new Common.ImageButton();
             this.btnClose = new Common.PictureBoxEx();
             ((System.ComponentModel.ISupportInitialize)(this.btnOk)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btnCanel)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnClose)).BeginInit();
             this.SuspendLayout();
             // 
@@ -84,7 +75,7 @@ namespace LORVEZA.小界面
             this.btnOk.ForeColor = System.Drawing.Color.White;
             this.btnOk.HoverImage = global::LORVEZA.Properties.Resources.qtsz02;
             this.btnOk.IsSmall = true;
-            this.btnOk.Location = new System.Drawing.Point(60, 115);
+            this.btnOk.Location = new System.Drawing.Point(116, 115);
             this.btnOk.Name = "btnOk";
             this.btnOk.NormalImage = global::LORVEZA.Properties.Resources.qtsz02;
             this.btnOk.Size = new System.Drawing.Size(99, 32);
@@ -92,23 +83,6 @@ namespace LORVEZA.小界面
             this.btnOk.TabIndex = 1;
             this.btnOk.TabStop = false;
             this.btnOk.Text = "确认";
-            // 
-            // btnCanel
-            // 
-            this.btnCanel.BackColor = System.Drawing.Color.Transparent;
-            this.btnCanel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCanel.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnCanel.ForeColor = System.Drawing.Color.White;
-            this.btnCanel.HoverImage = global::LORVEZA.Properties.Resources.qtsz02;
-            this.btnCanel.IsSmall = true;
-            this.btnCanel.Location = new System.Drawing.Point(173, 115);
-            this.btnCanel.Name = "btnCanel";
-            this.btnCanel.NormalImage = global::LORVEZA.Properties.Resources.qtsz02;
-            this.btnCanel.Size = new System.Drawing.Size(99, 32);
-            this.btnCanel.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-            this.btnCanel.TabIndex = 2;
-            this.btnCanel.TabStop = false;
-            this.btnCanel.Text = "取消";
             // 
             // btnClose
             // 
@@ -120,7 +94,7 @@ namespace LORVEZA.小界面
             this.btnClose.NormalImage = global::LORVEZA.Properties.Resources.bu05_1;
             this.btnClose.Size = new System.Drawing.Size(22, 23);
             this.btnClose.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-            this.btnClose.TabIndex = 3;
+            this.btnClose.TabIndex = 2;
             this.btnClose.TabStop = false;
             this.btnClose.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnClose_MouseUp);
             // 
@@ -130,7 +104,6 @@ namespace LORVEZA.小界面
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(48)))), ((int)(((byte)(48)))), ((int)(((byte)(48)))));
             this.ClientSize = new System.Drawing.Size(332, 165);
             this.Controls.Add(this.btnClose);
-            this.Controls.Add(this.btnCanel);
             this.Controls.Add(this.btnOk);
             this.Controls.Add(this.labText);
             this.Name = "G91Message";
@@ -141,7 +114,6 @@ namespace LORVEZA.小界面
             this.TopMost = true;
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.G91Message_MouseDown);
             ((System.ComponentModel.ISupportInitialize)(this.btnOk)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btnCanel)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnClose)).EndInit();
             this.ResumeLayout(false);
         }
