@@ -132,7 +132,10 @@ namespace AutoUpdate
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(48)))), ((int)(((byte)(48)))), ((int)(((byte)(48)))));
             this.ClientSize = new System.Drawing.Size(332, 210);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnCanel, this.btnUpdate, this.labNotes, this.labVersion });
+            this.Controls.Add(this.btnCanel);
+            this.Controls.Add(this.btnUpdate);
+            this.Controls.Add(this.labNotes);
+            this.Controls.Add(this.labVersion);
             this.Name = "G91AutoUpdateHit";
             this.SkinMobile = false;
             this.SkinShowInTaskbar = false;

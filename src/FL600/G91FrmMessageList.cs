@@ -99,7 +99,9 @@ namespace FL600
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(48)))), ((int)(((byte)(48)))), ((int)(((byte)(48)))));
             this.ClientSize = new System.Drawing.Size(332, 265);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnClose, this.lstNews, this.labTitle });
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.lstNews);
+            this.Controls.Add(this.labTitle);
             this.Name = "G91FrmMessageList";
             this.SkinMobile = false;
             this.SkinShowInTaskbar = false;

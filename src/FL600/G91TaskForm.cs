@@ -104,7 +104,9 @@ namespace FL600
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(48)))), ((int)(((byte)(48)))), ((int)(((byte)(48)))));
             this.ClientSize = new System.Drawing.Size(340, 240);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnClose, this.labText, this.labTitle });
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.labText);
+            this.Controls.Add(this.labTitle);
             this.Name = "G91TaskForm";
             this.SkinMobile = false;
             this.SkinShowInTaskbar = false;

@@ -110,12 +110,32 @@ namespace Common.HID
         public void SendSettings(AdvencedSetting setting, List<NewMouseEntity> keys)
         {
             byte[] writedata = new byte[65];
-            byte[] head = { 0x15, 0x02, 0xa5, (byte)setting.DPIOne, (byte)setting.DPITwo, (byte)setting.DPIThree, (byte)setting.DPIFour,
-                (byte)setting.CurrentDPILv, (byte)setting.ReportRate, (byte)setting.Height, 0xa5, (byte)setting.LightLEDZA,
-                (byte)setting.LightLEDZB, (byte)setting.LightLogo, (byte)setting.HeightSwicth, 0xa5, 0x24 };
-            head.CopyTo(writedata, 1);
-            for (int i = 0; i < keys.Count; i++)
-                new[] { keys[i].USBID, keys[i].byte1, keys[i].byte2, keys[i].byte3 }.CopyTo(writedata, 18 + 4 * i);
+            writedata[1] = 0x15;
+            writedata[2] = 0x02;
+            writedata[3] = 0xa5;
+            writedata[4] = (byte)setting.DPIOne;
+            writedata[5] = (byte)setting.DPITwo;
+            writedata[6] = (byte)setting.DPIThree;
+            writedata[7] = (byte)setting.DPIFour;
+            writedata[8] = (byte)setting.CurrentDPILv;
+            writedata[9] = (byte)setting.ReportRate;
+            writedata[10] = (byte)setting.Height;
+            writedata[11] = 0xa5;
+            writedata[12] = (byte)setting.LightLEDZA;
+            writedata[13] = (byte)setting.LightLEDZB;
+            writedata[14] = (byte)setting.LightLogo;
+            writedata[15] = (byte)setting.HeightSwicth;
+            writedata[16] = 0xa5;
+            writedata[17] = 0x24;
+            int index = 18;
+            foreach (NewMouseEntity temp in keys)
+            {
+                writedata[index] = temp.USBID;
+                writedata[index + 1] = temp.byte1;
+                writedata[index + 2] = temp.byte2;
+                writedata[index + 3] = temp.byte3;
+                index += 4;
+            }
             SendToDevice64(writedata);
         }
 
@@ -125,8 +145,15 @@ namespace Common.HID
         public void SendDPI(AdvencedSetting setting)
         {
             byte[] writedata = new byte[65];
-            new byte[] { 0x0B, 0x01, (byte)setting.DPIOne, (byte)setting.DPITwo, (byte)setting.DPIThree, (byte)setting.DPIFour,
-                (byte)setting.CurrentDPILv, (byte)setting.ReportRate, (byte)setting.Height }.CopyTo(writedata, 1);
+            writedata[1] = 0x0B;
+            writedata[2] = 0x01;
+            writedata[3] = (byte)setting.DPIOne;
+            writedata[4] = (byte)setting.DPITwo;
+            writedata[5] = (byte)setting.DPIThree;
+            writedata[6] = (byte)setting.DPIFour;
+            writedata[7] = (byte)setting.CurrentDPILv;
+            writedata[8] = (byte)setting.ReportRate;
+            writedata[9] = (byte)setting.Height;
             SendToDevice64(writedata);
         }
 
@@ -148,11 +175,17 @@ namespace Common.HID
         {
             byte[] nameBytes = Changecode(name);
             byte[] writename = new byte[65];
-            new byte[] { 0x07, 0x04, (byte)id, (byte)nameBytes.Length }.CopyTo(writename, 1);
+            writename[1] = 0x07;
+            writename[2] = 0x04;
+            writename[3] = (byte)id;
+            writename[4] = (byte)nameBytes.Length;
             nameBytes.CopyTo(writename, 5);
             SendToDevice64(writename);
             byte[] writesteps = new byte[65];
-            new byte[] { 0x07, 0x05, (byte)id, (byte)steps.Length }.CopyTo(writesteps, 1);
+            writesteps[1] = 0x07;
+            writesteps[2] = 0x05;
+            writesteps[3] = (byte)id;
+            writesteps[4] = (byte)steps.Length;
             steps.CopyTo(writesteps, 5);
             SendToDevice64(writesteps);
         }

@@ -130,18 +130,22 @@ namespace LORVEZA.FW
             this.btnClose = new Common.PictureBoxEx();
             this.SuspendLayout();
             // 
-            // labNow, labNew
+            // labNow
             // 
-            System.Windows.Forms.Label[] labels = { this.labNow, this.labNew };
-            for (int i = 0; i < labels.Length; i++)
-            {
-                labels[i].AutoSize = true;
-                labels[i].BackColor = System.Drawing.Color.Transparent;
-                labels[i].Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-                labels[i].ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(248)))), ((int)(((byte)(57)))));
-                labels[i].Location = new System.Drawing.Point(40, 45 + 30 * i);
-            }
+            this.labNow.AutoSize = true;
+            this.labNow.BackColor = System.Drawing.Color.Transparent;
+            this.labNow.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.labNow.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(248)))), ((int)(((byte)(57)))));
+            this.labNow.Location = new System.Drawing.Point(40, 45);
             this.labNow.Name = "labNow";
+            // 
+            // labNew
+            // 
+            this.labNew.AutoSize = true;
+            this.labNew.BackColor = System.Drawing.Color.Transparent;
+            this.labNew.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.labNew.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(248)))), ((int)(((byte)(57)))));
+            this.labNew.Location = new System.Drawing.Point(40, 75);
             this.labNew.Name = "labNew";
             // 
             // progressUpdate
@@ -177,7 +181,11 @@ namespace LORVEZA.FW
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(332, 190);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnClose, this.btnUpdate, this.progressUpdate, this.labNew, this.labNow });
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnUpdate);
+            this.Controls.Add(this.progressUpdate);
+            this.Controls.Add(this.labNew);
+            this.Controls.Add(this.labNow);
             this.Name = "G91UpdateFW";
             this.SkinBack = global::LORVEZA.Properties.Resources.NewFuction;
             this.SkinMobile = false;

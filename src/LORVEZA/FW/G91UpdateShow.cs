@@ -104,7 +104,9 @@ namespace LORVEZA.FW
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(48)))), ((int)(((byte)(48)))), ((int)(((byte)(48)))));
             this.ClientSize = new System.Drawing.Size(332, 165);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnCanel, this.btnUpdate, this.labText });
+            this.Controls.Add(this.btnCanel);
+            this.Controls.Add(this.btnUpdate);
+            this.Controls.Add(this.labText);
             this.Name = "G91UpdateShow";
             this.SkinMobile = false;
             this.SkinShowInTaskbar = false;

@@ -88,40 +88,71 @@ namespace LORVEZA.Mouse
             ((System.ComponentModel.ISupportInitialize)(this.btnClose)).BeginInit();
             this.SuspendLayout();
             // 
-            // labZoneA, labZoneB, labLogo
+            // labZoneA
             // 
-            System.Windows.Forms.Label[] labels = { this.labZoneA, this.labZoneB, this.labLogo };
-            string[] texts = { "A区灯光", "B区灯光", "标志灯光" };
-            for (int i = 0; i < labels.Length; i++)
-            {
-                labels[i].AutoSize = true;
-                labels[i].BackColor = System.Drawing.Color.Transparent;
-                labels[i].Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-                labels[i].ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(248)))), ((int)(((byte)(57)))));
-                labels[i].Location = new System.Drawing.Point(67, 45 + 59 * i);
-                labels[i].Size = new System.Drawing.Size(56, 17);
-                labels[i].Text = texts[i];
-            }
+            this.labZoneA.AutoSize = true;
+            this.labZoneA.BackColor = System.Drawing.Color.Transparent;
+            this.labZoneA.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.labZoneA.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(248)))), ((int)(((byte)(57)))));
+            this.labZoneA.Location = new System.Drawing.Point(67, 45);
             this.labZoneA.Name = "labZoneA";
+            this.labZoneA.Size = new System.Drawing.Size(56, 17);
+            this.labZoneA.Text = "A区灯光";
+            // 
+            // labZoneB
+            // 
+            this.labZoneB.AutoSize = true;
+            this.labZoneB.BackColor = System.Drawing.Color.Transparent;
+            this.labZoneB.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.labZoneB.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(248)))), ((int)(((byte)(57)))));
+            this.labZoneB.Location = new System.Drawing.Point(67, 104);
             this.labZoneB.Name = "labZoneB";
+            this.labZoneB.Size = new System.Drawing.Size(56, 17);
+            this.labZoneB.Text = "B区灯光";
+            // 
+            // labLogo
+            // 
+            this.labLogo.AutoSize = true;
+            this.labLogo.BackColor = System.Drawing.Color.Transparent;
+            this.labLogo.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.labLogo.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(248)))), ((int)(((byte)(57)))));
+            this.labLogo.Location = new System.Drawing.Point(67, 163);
             this.labLogo.Name = "labLogo";
+            this.labLogo.Size = new System.Drawing.Size(56, 17);
+            this.labLogo.Text = "标志灯光";
             // 
-            // myComZoneA, myComZoneB, myComLogo
+            // myComZoneA
             // 
-            Common.MyComoBoxEx[] combos = { this.myComZoneA, this.myComZoneB, this.myComLogo };
-            for (int i = 0; i < combos.Length; i++)
-            {
-                combos[i].BackColor = System.Drawing.Color.Transparent;
-                combos[i].DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-                combos[i].DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-                combos[i].ForeColor = System.Drawing.Color.White;
-                combos[i].Location = new System.Drawing.Point(88, 65 + 59 * i);
-                combos[i].Size = new System.Drawing.Size(179, 22);
-                combos[i].TabIndex = i;
-            }
+            this.myComZoneA.BackColor = System.Drawing.Color.Transparent;
+            this.myComZoneA.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.myComZoneA.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.myComZoneA.ForeColor = System.Drawing.Color.White;
+            this.myComZoneA.Location = new System.Drawing.Point(88, 65);
             this.myComZoneA.Name = "myComZoneA";
+            this.myComZoneA.Size = new System.Drawing.Size(179, 22);
+            this.myComZoneA.TabIndex = 0;
+            // 
+            // myComZoneB
+            // 
+            this.myComZoneB.BackColor = System.Drawing.Color.Transparent;
+            this.myComZoneB.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.myComZoneB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.myComZoneB.ForeColor = System.Drawing.Color.White;
+            this.myComZoneB.Location = new System.Drawing.Point(88, 124);
             this.myComZoneB.Name = "myComZoneB";
+            this.myComZoneB.Size = new System.Drawing.Size(179, 22);
+            this.myComZoneB.TabIndex = 1;
+            // 
+            // myComLogo
+            // 
+            this.myComLogo.BackColor = System.Drawing.Color.Transparent;
+            this.myComLogo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.myComLogo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.myComLogo.ForeColor = System.Drawing.Color.White;
+            this.myComLogo.Location = new System.Drawing.Point(88, 183);
             this.myComLogo.Name = "myComLogo";
+            this.myComLogo.Size = new System.Drawing.Size(179, 22);
+            this.myComLogo.TabIndex = 2;
             // 
             // btnCanel
             // 
@@ -170,8 +201,15 @@ namespace LORVEZA.Mouse
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackgroundImage = global::LORVEZA.Properties.Resources.NewFuction;
             this.ClientSize = new System.Drawing.Size(332, 280);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnClose, this.btnOk, this.btnCanel,
-                this.myComLogo, this.myComZoneB, this.myComZoneA, this.labLogo, this.labZoneB, this.labZoneA });
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.btnCanel);
+            this.Controls.Add(this.myComLogo);
+            this.Controls.Add(this.myComZoneB);
+            this.Controls.Add(this.myComZoneA);
+            this.Controls.Add(this.labLogo);
+            this.Controls.Add(this.labZoneB);
+            this.Controls.Add(this.labZoneA);
             this.Name = "G91LightSetting";
             this.SkinBack = global::LORVEZA.Properties.Resources.NewFuction;
             this.SkinMobile = false;

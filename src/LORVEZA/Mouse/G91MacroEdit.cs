@@ -316,25 +316,70 @@ namespace LORVEZA.Mouse
             this.lstSteps.TabIndex = 2;
             this.lstSteps.TabStop = false;
             // 
-            // btnNew, btnRecord, btnClear, btnSave, btnDelete
+            // btnNew
             // 
-            Common.ImageButton[] buttons = { this.btnNew, this.btnRecord, this.btnClear, this.btnSave, this.btnDelete };
-            string[] names = { "btnNew", "btnRecord", "btnClear", "btnSave", "btnDelete" };
-            string[] texts = { "新建", "录制", "清除", "保存", "删除" };
-            System.Windows.Forms.MouseEventHandler[] handlers = { this.btnNew_MouseUp, this.btnRecord_MouseUp, this.btnClear_MouseUp, this.btnSave_MouseUp, this.btnDelete_MouseUp };
-            for (int i = 0; i < buttons.Length; i++)
-            {
-                buttons[i].BackColor = System.Drawing.Color.Transparent;
-                buttons[i].Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-                buttons[i].ForeColor = System.Drawing.Color.White;
-                buttons[i].HoverImage = global::LORVEZA.Properties.Resources.qtsz02;
-                buttons[i].Location = new System.Drawing.Point(205, 62 + 45 * i);
-                buttons[i].Name = names[i];
-                buttons[i].NormalImage = global::LORVEZA.Properties.Resources.qtsz02;
-                buttons[i].SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-                buttons[i].Text = texts[i];
-                buttons[i].MouseUp += handlers[i];
-            }
+            this.btnNew.BackColor = System.Drawing.Color.Transparent;
+            this.btnNew.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnNew.ForeColor = System.Drawing.Color.White;
+            this.btnNew.HoverImage = global::LORVEZA.Properties.Resources.qtsz02;
+            this.btnNew.Location = new System.Drawing.Point(205, 62);
+            this.btnNew.Name = "btnNew";
+            this.btnNew.NormalImage = global::LORVEZA.Properties.Resources.qtsz02;
+            this.btnNew.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnNew.Text = "新建";
+            this.btnNew.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnNew_MouseUp);
+            // 
+            // btnRecord
+            // 
+            this.btnRecord.BackColor = System.Drawing.Color.Transparent;
+            this.btnRecord.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnRecord.ForeColor = System.Drawing.Color.White;
+            this.btnRecord.HoverImage = global::LORVEZA.Properties.Resources.qtsz02;
+            this.btnRecord.Location = new System.Drawing.Point(205, 107);
+            this.btnRecord.Name = "btnRecord";
+            this.btnRecord.NormalImage = global::LORVEZA.Properties.Resources.qtsz02;
+            this.btnRecord.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnRecord.Text = "录制";
+            this.btnRecord.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnRecord_MouseUp);
+            // 
+            // btnClear
+            // 
+            this.btnClear.BackColor = System.Drawing.Color.Transparent;
+            this.btnClear.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnClear.ForeColor = System.Drawing.Color.White;
+            this.btnClear.HoverImage = global::LORVEZA.Properties.Resources.qtsz02;
+            this.btnClear.Location = new System.Drawing.Point(205, 152);
+            this.btnClear.Name = "btnClear";
+            this.btnClear.NormalImage = global::LORVEZA.Properties.Resources.qtsz02;
+            this.btnClear.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnClear.Text = "清除";
+            this.btnClear.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnClear_MouseUp);
+            // 
+            // btnSave
+            // 
+            this.btnSave.BackColor = System.Drawing.Color.Transparent;
+            this.btnSave.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnSave.ForeColor = System.Drawing.Color.White;
+            this.btnSave.HoverImage = global::LORVEZA.Properties.Resources.qtsz02;
+            this.btnSave.Location = new System.Drawing.Point(205, 197);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.NormalImage = global::LORVEZA.Properties.Resources.qtsz02;
+            this.btnSave.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnSave.Text = "保存";
+            this.btnSave.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnSave_MouseUp);
+            // 
+            // btnDelete
+            // 
+            this.btnDelete.BackColor = System.Drawing.Color.Transparent;
+            this.btnDelete.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnDelete.ForeColor = System.Drawing.Color.White;
+            this.btnDelete.HoverImage = global::LORVEZA.Properties.Resources.qtsz02;
+            this.btnDelete.Location = new System.Drawing.Point(205, 242);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.NormalImage = global::LORVEZA.Properties.Resources.qtsz02;
+            this.btnDelete.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnDelete.Text = "删除";
+            this.btnDelete.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnDelete_MouseUp);
             // 
             // btnClose
             // 
@@ -350,8 +395,16 @@ namespace LORVEZA.Mouse
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(332, 400);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnClose, this.btnDelete, this.btnSave, this.btnClear,
-                this.btnRecord, this.btnNew, this.lstSteps, this.txtName, this.myComMacro, this.labMacro });
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnDelete);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.btnClear);
+            this.Controls.Add(this.btnRecord);
+            this.Controls.Add(this.btnNew);
+            this.Controls.Add(this.lstSteps);
+            this.Controls.Add(this.txtName);
+            this.Controls.Add(this.myComMacro);
+            this.Controls.Add(this.labMacro);
             this.KeyPreview = true;
             this.Name = "G91MacroEdit";
             this.SkinBack = global::LORVEZA.Properties.Resources.NewFuction;

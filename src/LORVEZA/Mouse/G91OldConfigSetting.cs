@@ -15,8 +15,15 @@ namespace LORVEZA.Mouse
         {
             DeviceInfo._findHidBll._myHid.SendDPI(setting);
             byte[] writedata = new byte[65];
-            for (int i = 0; i < keys.Count; i++)
-                new[] { keys[i].USBID, keys[i].byte1, keys[i].byte2, keys[i].byte3 }.CopyTo(writedata, 4 * i);
+            int index = 0;
+            foreach (NewMouseEntity temp in keys)
+            {
+                writedata[index] = temp.USBID;
+                writedata[index + 1] = temp.byte1;
+                writedata[index + 2] = temp.byte2;
+                writedata[index + 3] = temp.byte3;
+                index += 4;
+            }
             DeviceInfo._findHidBll._myHid.SendToDevice64(writedata);
         }
     }

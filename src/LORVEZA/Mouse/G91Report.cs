@@ -141,7 +141,11 @@ namespace LORVEZA.Mouse
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(332, 170);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnClose, this.btnOk, this.btnCanel, this.myComReport, this.labReport });
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.btnCanel);
+            this.Controls.Add(this.myComReport);
+            this.Controls.Add(this.labReport);
             this.Name = "G91Report";
             this.SkinBack = global::LORVEZA.Properties.Resources.NewFuction;
             this.SkinMobile = false;
