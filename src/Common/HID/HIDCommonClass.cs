@@ -127,7 +127,15 @@ namespace Common.HID
             writedata[15] = (byte)setting.HeightSwicth;
             writedata[16] = 0xa5;
             writedata[17] = 0x24;
-            int index = 18;
+            PutKeys(writedata, 18, keys);
+            SendToDevice64(writedata);
+        }
+
+        /// <summary>
+        /// 按键表：从index起每键4字节（功能码、byte1–byte3），顺序同按键列表
+        /// </summary>
+        public static void PutKeys(byte[] writedata, int index, List<NewMouseEntity> keys)
+        {
             foreach (NewMouseEntity temp in keys)
             {
                 writedata[index] = temp.USBID;
@@ -136,7 +144,6 @@ namespace Common.HID
                 writedata[index + 3] = temp.byte3;
                 index += 4;
             }
-            SendToDevice64(writedata);
         }
 
         /// <summary>

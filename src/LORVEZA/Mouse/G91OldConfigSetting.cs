@@ -1,4 +1,5 @@
 using Common;
+using Common.HID;
 using System.Collections.Generic;
 
 namespace LORVEZA.Mouse
@@ -15,15 +16,7 @@ namespace LORVEZA.Mouse
         {
             DeviceInfo._findHidBll._myHid.SendDPI(setting);
             byte[] writedata = new byte[65];
-            int index = 0;
-            foreach (NewMouseEntity temp in keys)
-            {
-                writedata[index] = temp.USBID;
-                writedata[index + 1] = temp.byte1;
-                writedata[index + 2] = temp.byte2;
-                writedata[index + 3] = temp.byte3;
-                index += 4;
-            }
+            HIDCommonClass.PutKeys(writedata, 0, keys);
             DeviceInfo._findHidBll._myHid.SendToDevice64(writedata);
         }
     }
