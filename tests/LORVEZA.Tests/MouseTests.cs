@@ -32,17 +32,6 @@ namespace LORVEZA.Tests
             return form.Controls.GetChildIndex(Get<PictureBox>(form, "NoFindDriver")) < form.Controls.Count - 1;
         }
 
-        /// <summary>Opens the key dialog from a key button and picks the hot-key entry 复制 (225), then OK.</summary>
-        private static void EditKeyToCopy(LORVEZA_Mouse form, string button)
-        {
-            WhenOpen<G91FuctionSetting>(dialog =>
-            {
-                Get<MyComoBoxEx>(dialog, "myComHot").SelectedIndex = 0;
-                Click(dialog, "btnOk_MouseUp", null);
-            });
-            Click(form, "btnUSB2_MouseClick", Get<ImageButton>(form, button));
-        }
-
         [Fact]
         public void StartsOnTheMouseWithItsFactorySettings()
         {

@@ -32,16 +32,6 @@ namespace LORVEZA.Tests
             return keys;
         }
 
-        private static void EditKeyToCopy(LORVEZA_Mouse form, string button)
-        {
-            WhenOpen<G91FuctionSetting>(dialog =>
-            {
-                Get<MyComoBoxEx>(dialog, "myComHot").SelectedIndex = 0;
-                Click(dialog, "btnOk_MouseUp", null);
-            });
-            Click(form, "btnUSB2_MouseClick", Get<ImageButton>(form, button));
-        }
-
         private static void Apply(LORVEZA_Mouse form)
         {
             WhenOpen<G91Message>(message => message.Close());

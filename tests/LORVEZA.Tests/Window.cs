@@ -83,6 +83,17 @@ namespace LORVEZA.Tests
             return form;
         }
 
+        /// <summary>Opens the key dialog from a key button and picks the hot-key entry 复制 (225), then OK.</summary>
+        public static void EditKeyToCopy(LORVEZA_Mouse form, string button)
+        {
+            WhenOpen<LORVEZA.Mouse.G91FuctionSetting>(dialog =>
+            {
+                Get<MyComoBoxEx>(dialog, "myComHot").SelectedIndex = 0;
+                Click(dialog, "btnOk_MouseUp", null);
+            });
+            Click(form, "btnUSB2_MouseClick", Get<ImageButton>(form, button));
+        }
+
         /// <summary>The settings report the mouse answers to 15 01 right now.</summary>
         public static byte[] ReadFromMouse()
         {
