@@ -73,6 +73,28 @@ namespace LORVEZA.Tests
         }
 
         [Fact]
+        public void TheKeyDialogCancelLeavesTheKeyAsItWasAndOkKeepsTheStoredMacroMode()
+        {
+            LORVEZA_Mouse form = StartWithMouse();
+            NewMouseEntity key = form.MyMouseEntitysList[2];
+            key.byte1 = 1; key.byte2 = 2; key.byte3 = 3;
+            WhenOpen<G91FuctionSetting>(dialog =>
+            {
+                Get<MyComoBoxEx>(dialog, "myComHot").SelectedIndex = 0;
+                Click(dialog, "btnCanel_MouseUp", null);
+            });
+            Click(form, "btnUSB2_MouseClick", Get<ImageButton>(form, "btnUSB3"));
+            Assert.Equal(new byte[] { 210, 1, 2, 3 }, new[] { key.USBID, key.byte1, key.byte2, key.byte3 });
+
+            MacroNameList.myMouseMacroName.Add(new MacroNameStruct { MacroID = 5, Name = "连发" });
+            key.USBID = 254;
+            key.byte1 = key.USBHookID = 5;
+            WhenOpen<G91FuctionSetting>(dialog => Click(dialog, "btnOk_MouseUp", null));
+            Click(form, "btnUSB2_MouseClick", Get<ImageButton>(form, "btnUSB3"));
+            Assert.Equal(new byte[] { 254, 5 }, new[] { key.USBID, key.byte1 });
+        }
+
+        [Fact]
         public void ApplyWritesTheSettingsToTheMouseAndSaysSo()
         {
             LORVEZA_Mouse form = StartWithMouse();

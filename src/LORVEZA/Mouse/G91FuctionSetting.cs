@@ -26,6 +26,11 @@ namespace LORVEZA.Mouse
         public int MacroID = 0;//所选宏的ID
         public MyXML MyXml = new MyXML();//XML操作 类
         public NewMouseEntity MyMouseEntity = new NewMouseEntity();//设置鼠标设置文件类
+        /// <summary>
+        /// byte1 to byte3 as the dialog opened with them. The combo handlers zero them on the
+        /// shared entity, and Cancel puts them back.
+        /// </summary>
+        private byte[] OpenedBytes;
         private Label labMouse;
         private Label labHot;
         private Label labNew;
@@ -51,6 +56,7 @@ namespace LORVEZA.Mouse
         {
             InitializeComponent();               
             MyMouseEntity = MouseEntity;
+            OpenedBytes = new byte[] { MouseEntity.byte1, MouseEntity.byte2, MouseEntity.byte3 };
             InitFont();
             FontSetting();
             InitCombox();
@@ -177,7 +183,8 @@ namespace LORVEZA.Mouse
                     labMode.Visible = true;
                     // Selecting the macro runs FindMouseFuction case 4, which zeroes byte1 and
                     // resets the mode to 0. The cases below then put byte1 back from USBHookID and
-                    // restore the stored mode.
+                    // restore the stored mode. The mode handler does not act before the dialog is
+                    // shown, so ID then gets the stored code back here.
                     myComMacro.SelectedIndex = FuctionIDToSelectIndex(ID);
                     switch (MyMouseEntity.USBID)
                     {
@@ -194,6 +201,7 @@ namespace LORVEZA.Mouse
                             myComMode.SelectedIndex = 1;
                             break;
                     }
+                    ID = MyMouseEntity.USBID;
                     break;
             }
         }
@@ -375,12 +383,15 @@ namespace LORVEZA.Mouse
         }
 
         /// <summary>
-        /// USBID is written only on OK, so here it still holds the code the dialog opened with. For
-        /// macro codes, byte1 gets USBHookID back, which undoes the zeroing done by the combo
-        /// handlers. byte2 and byte3 stay as the handlers set them.
+        /// USBID is written only on OK, so here it still holds the code the dialog opened with.
+        /// byte1 to byte3 get back the values the dialog opened with, which undoes the zeroing done
+        /// by the combo handlers. For macro codes byte1 is USBHookID.
         /// </summary>
         public void Cancel()
         {
+            MyMouseEntity.byte1 = OpenedBytes[0];
+            MyMouseEntity.byte2 = OpenedBytes[1];
+            MyMouseEntity.byte3 = OpenedBytes[2];
             switch (MyMouseEntity.USBID)
             {
                 case 253:
