@@ -722,8 +722,9 @@ namespace LORVEZA.Mouse
                 case 194:
                 case 195:
                 case 196:
-                // Codes 197 to 199 belong to the multimedia group but have no index in
-                // FuctionIDToSelectIndex, so they show as index 0.
+                // Codes 197 to 199 belong to the multimedia group but have no entry in its list:
+                // FuctionIDToSelectIndex gives them index -1, so none is selected and ID keeps the
+                // code.
                 case 197:
                 case 198:
                 case 199:
@@ -910,6 +911,11 @@ namespace LORVEZA.Mouse
                 case 194:
                     index = 12;
                     break;
+                case 197:
+                case 198:
+                case 199:
+                    index = -1;
+                    break;
                 #endregion                
                 #region 宏功能 index
                 case 253:
@@ -920,7 +926,7 @@ namespace LORVEZA.Mouse
                     MacroID = MyMouseEntity.USBHookID;
                     string cmbMacro = MacroNameList.myMouseMacroName.Find(@var =>
                         @var.MacroID == MyMouseEntity.USBHookID).Name;
-                    index = myComMacro.FindString(cmbMacro);
+                    index = myComMacro.FindStringExact(cmbMacro);
                     break;
                 }
                 #endregion
