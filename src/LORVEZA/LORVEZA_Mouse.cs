@@ -1659,7 +1659,7 @@ namespace LORVEZA
             Process[] myProcesses = Process.GetProcessesByName("G91SDriverSt");
             foreach (Process temp in myProcesses)
                 temp.Kill();
-            MG627Driver.Visible = true;
+            MG627Driver.Visible = false;
             Process.GetCurrentProcess().Kill();
         }
         //双击显示出主程序界面
