@@ -219,7 +219,7 @@ namespace LORVEZA
             this.labDPIX1.TabIndex = 170;
             this.labDPIX1.Text = "500";
             this.labDPIX1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.labDPIX1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.label1_MouseDown);
+            this.labDPIX1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.labDPIX1_MouseDown);
             this.labDPIX1.MouseEnter += new System.EventHandler(this.labDPIX1_MouseEnter);
             this.labDPIX1.MouseLeave += new System.EventHandler(this.labDPIX1_MouseLeave);
             // 
@@ -294,7 +294,7 @@ namespace LORVEZA
             this.lab1.Size = new System.Drawing.Size(44, 17);
             this.lab1.TabIndex = 180;
             this.lab1.Text = "第一档";
-            this.lab1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.label1_MouseDown);
+            this.lab1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.labDPIX1_MouseDown);
             this.lab1.MouseEnter += new System.EventHandler(this.labDPIX1_MouseEnter);
             this.lab1.MouseLeave += new System.EventHandler(this.labDPIX1_MouseLeave);
             // 
@@ -514,7 +514,7 @@ namespace LORVEZA
             this.picNews.TabIndex = 191;
             this.picNews.TabStop = false;
             this.picNews.ToolTipText = "获取新闻";
-            this.picNews.Click += new System.EventHandler(this.pictureBoxEx1_Click);
+            this.picNews.Click += new System.EventHandler(this.picNews_Click);
             // 
             // btnUpdatefw
             // 
@@ -887,7 +887,7 @@ namespace LORVEZA
             this.btnAdvanecd.Text = "报告率";
             this.btnAdvanecd.ToolTipText = null;
             this.btnAdvanecd.value = 0;
-            this.btnAdvanecd.Click += new System.EventHandler(this.btnOther_Click);
+            this.btnAdvanecd.Click += new System.EventHandler(this.btnAdvanecd_Click);
             // 
             // btnConfig
             // 
@@ -950,7 +950,7 @@ namespace LORVEZA
             this.btnMin.TabIndex = 2;
             this.btnMin.TabStop = false;
             this.btnMin.ToolTipText = null;
-            this.btnMin.Click += new System.EventHandler(this.btnMin_Cliick);
+            this.btnMin.Click += new System.EventHandler(this.btnMin_Click);
             // 
             // btnMacro
             // 
@@ -976,7 +976,7 @@ namespace LORVEZA
             this.btnMacro.Text = "宏设置";
             this.btnMacro.ToolTipText = null;
             this.btnMacro.value = 0;
-            this.btnMacro.Click += new System.EventHandler(this.btn_Click);
+            this.btnMacro.Click += new System.EventHandler(this.btnMacro_Click);
             // 
             // pic
             // 

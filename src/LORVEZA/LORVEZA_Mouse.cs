@@ -1178,7 +1178,7 @@ namespace LORVEZA
             }
         }
         #region DPI等级绑定事件
-        private void label1_MouseDown(object sender, MouseEventArgs e)
+        private void labDPIX1_MouseDown(object sender, MouseEventArgs e)
         {
             MyAdvenced.CurrentDPILv = 0;
             ValueToScroll(MyAdvenced.DPIOne);
@@ -1395,7 +1395,7 @@ namespace LORVEZA
             this.Hide();
         }
 
-        private void btnMin_Cliick(object sender, EventArgs e)
+        private void btnMin_Click(object sender, EventArgs e)
         {
             isMin = true;
             this.WindowState = FormWindowState.Minimized;
@@ -1411,7 +1411,7 @@ namespace LORVEZA
             return dotdpivalue;
         }
         //跳转宏界面
-        private void btn_Click(object sender, EventArgs e)
+        private void btnMacro_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1425,7 +1425,7 @@ namespace LORVEZA
             { }
         }
         //报告率
-        private void btnOther_Click(object sender, EventArgs e)
+        private void btnAdvanecd_Click(object sender, EventArgs e)
         {
             if (DeviceInfo._findHidBll._myHid.MyCurrentVer == HIDCommonClass.CurrentVer.Two)
             {
@@ -1501,7 +1501,7 @@ namespace LORVEZA
             return SaveConfigDate;
         }
 
-        private void pictureBoxEx1_Click(object sender, EventArgs e)
+        private void picNews_Click(object sender, EventArgs e)
         {
             MySettingMessage = new FL600.G91FrmMessageList();
             MySettingMessage.ShowDialog();

@@ -66,7 +66,7 @@ namespace LORVEZA.Tests
                 rates.SelectedIndex = 3;
                 Click(dialog, "btnOk_MouseUp", null);
             });
-            Call(form, "btnOther_Click", null, System.EventArgs.Empty);
+            Call(form, "btnAdvanecd_Click", null, System.EventArgs.Empty);
 
             Assert.Equal(0, shown);
             Assert.Equal(3, form.MyAdvenced.ReportRate);
@@ -81,7 +81,7 @@ namespace LORVEZA.Tests
             LORVEZA_Mouse form = StartWithMouse("old");
 
             WhenOpen<G91Report>(dialog => { Get<MyComoBoxEx>(dialog, "myComReport").SelectedIndex = 2; Click(dialog, "btnOk_MouseUp", null); });
-            Call(form, "btnOther_Click", null, System.EventArgs.Empty);
+            Call(form, "btnAdvanecd_Click", null, System.EventArgs.Empty);
 
             Assert.IsType<G91OldReport>(form.MyOldSettingRP);
             Assert.Null(form.MySettingRP);

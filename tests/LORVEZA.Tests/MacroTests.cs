@@ -21,7 +21,7 @@ namespace LORVEZA.Tests
         private static void InEditor(LORVEZA_Mouse form, Action<G91MacroEdit> action)
         {
             WhenOpen<G91MacroEdit>(editor => { action(editor); editor.Close(); });
-            Call(form, "btn_Click", null, EventArgs.Empty);
+            Call(form, "btnMacro_Click", null, EventArgs.Empty);
         }
 
         private static void Press(G91MacroEdit editor, params Keys[] keys)

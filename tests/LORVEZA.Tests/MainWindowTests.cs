@@ -35,7 +35,7 @@ namespace LORVEZA.Tests
             form.MyAdvenced.DPITwo = 5;
             form.MyAdvenced.DPIThree = 0;
             TrackBar slider = Get<TrackBar>(form, "DPIX1");
-            string[] handlers = { "label1_MouseDown", "labDPIX2_MouseDown", "labDPIX3_MouseDown" };
+            string[] handlers = { "labDPIX1_MouseDown", "labDPIX2_MouseDown", "labDPIX3_MouseDown" };
             int[] positions = { 2, 5, 10 };
 
             for (int level = 0; level < 3; level++)

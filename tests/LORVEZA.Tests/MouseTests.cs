@@ -129,7 +129,7 @@ namespace LORVEZA.Tests
         {
             LORVEZA_Mouse form = StartWithMouse();
             EditKeyToCopy(form, "btnUSB3");
-            Click(form, "label1_MouseDown", null);
+            Click(form, "labDPIX1_MouseDown", null);
 
             Click(form, "btnHY_MouseClick", null);
             Assert.True(WaitFor(() => Get<ImageButton>(form, "btnUSB3").Text == "中键"));
@@ -144,7 +144,7 @@ namespace LORVEZA.Tests
             LORVEZA_Mouse form = StartWithMouse();
             EditKeyToCopy(form, "btnUSB4");
             form.MyAdvenced.DPIOne = 9;
-            Click(form, "label1_MouseDown", null);
+            Click(form, "labDPIX1_MouseDown", null);
 
             Click(form, "btnRestore_MouseClick", null);
             Assert.Equal(FactoryNames, KeyTexts(form));

@@ -128,7 +128,7 @@ namespace LORVEZA.Tests
             LORVEZA_Mouse form = StartWithMouse();
             string[] empty = null;
             WhenOpen<G91FrmMessageList>(list => { empty = Get<ListBox>(list, "lstNews").Items.Cast<string>().ToArray(); list.Close(); });
-            Call(form, "pictureBoxEx1_Click", null, EventArgs.Empty);
+            Call(form, "picNews_Click", null, EventArgs.Empty);
             SetAutoUpdate(true);
             using (new Server(StandInServer))
             {
@@ -143,7 +143,7 @@ namespace LORVEZA.Tests
                     Call(list, "lstNews_DoubleClick", news, EventArgs.Empty);
                     list.Close();
                 });
-                Call(form, "pictureBoxEx1_Click", null, EventArgs.Empty);
+                Call(form, "picNews_Click", null, EventArgs.Empty);
 
                 Assert.Empty(empty);
                 Assert.Equal(new[] { "新品上市", "驱动1.4发布" }, listed);
