@@ -91,9 +91,9 @@ namespace Common
             return false;
         }
 
-        public void CreateDataBaseXML(string db, string name, bool isExit)
+        public void CreateDataBaseXML(string db, string name, bool isExist)
         {
-            if (isExit)
+            if (isExist)
                 return;
             XElement root = XElement.Load(db);
             root.Add(new XElement("Profile", name));

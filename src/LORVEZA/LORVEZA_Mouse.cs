@@ -324,30 +324,30 @@ namespace LORVEZA
                 // second is followed by the two LED zones, the logo light and the height switch.
                 // Every marker after the first also moves m, so m ends at the last marker, where
                 // the key table starts.
-                for (int A0 = 0; A0 < InputBuff.Length; A0++)
+                for (int pos = 0; pos < InputBuff.Length; pos++)
                 {
-                    if (InputBuff[A0] == 0xa5 && k == 0)
+                    if (InputBuff[pos] == 0xa5 && k == 0)
                     {
                         k++;
-                        MyAdvenced.DPIOne = (int)InputBuff[A0 + 1];
-                        MyAdvenced.DPITwo = (int)InputBuff[A0 + 2];
-                        MyAdvenced.DPIThree = (int)InputBuff[A0 + 3];
-                        MyAdvenced.DPIFour = (int)InputBuff[A0 + 4];
-                        MyAdvenced.CurrentDPILv = (int)InputBuff[A0 + 5];
-                        MyAdvenced.ReportRate = (int)InputBuff[A0 + 6];
-                        MyAdvenced.Height = (int)InputBuff[A0 + 7];
+                        MyAdvenced.DPIOne = (int)InputBuff[pos + 1];
+                        MyAdvenced.DPITwo = (int)InputBuff[pos + 2];
+                        MyAdvenced.DPIThree = (int)InputBuff[pos + 3];
+                        MyAdvenced.DPIFour = (int)InputBuff[pos + 4];
+                        MyAdvenced.CurrentDPILv = (int)InputBuff[pos + 5];
+                        MyAdvenced.ReportRate = (int)InputBuff[pos + 6];
+                        MyAdvenced.Height = (int)InputBuff[pos + 7];
                     }
                     else
                     {
-                        if (InputBuff[A0] == 0xa5 && k == 1)
+                        if (InputBuff[pos] == 0xa5 && k == 1)
                         {
                             k++;
-                            MyAdvenced.HeightSwicth = (int)InputBuff[A0 + 4];
-                            MyAdvenced.LightLogo = (int)InputBuff[A0 + 3];
-                            MyAdvenced.LightLEDZB = (int)InputBuff[A0 + 2];
-                            MyAdvenced.LightLEDZA = (int)InputBuff[A0 + 1];
+                            MyAdvenced.HeightSwicth = (int)InputBuff[pos + 4];
+                            MyAdvenced.LightLogo = (int)InputBuff[pos + 3];
+                            MyAdvenced.LightLEDZB = (int)InputBuff[pos + 2];
+                            MyAdvenced.LightLEDZA = (int)InputBuff[pos + 1];
                         }
-                        if (InputBuff[A0] == 0xa5) m = A0;
+                        if (InputBuff[pos] == 0xa5) m = pos;
                     }
                 }
                 //计数
@@ -704,11 +704,11 @@ namespace LORVEZA
             // file missing.
             string result = "配置_1.xml";
             DeviceInfo.m_sDefaultConfigFileDir = DeviceInfo.m_sXmlFolderDir + "\\" + result;
-            bool isExitFile = myxml.CreateConfigXML(DeviceInfo.m_sDataBaseFileDir, result);
+            bool isExistFile = myxml.CreateConfigXML(DeviceInfo.m_sDataBaseFileDir, result);
 
-            if (!isExitFile)//文件不存在   
+            if (!isExistFile)//文件不存在   
             {
-                myxml.CreateDataBaseXML(DeviceInfo.m_sDataBaseFileDir, result, isExitFile);
+                myxml.CreateDataBaseXML(DeviceInfo.m_sDataBaseFileDir, result, isExistFile);
                 myxml.WriteConfigDetail(DeviceInfo.m_sDefaultConfigFileDir, myxml.InitConfigArray(MyAdvenced), MyMouseEntitysList);
             }
 
@@ -939,7 +939,7 @@ namespace LORVEZA
                 // Macro codes show the macro's local name. A missing or empty name with a non-zero
                 // ID leaves the text empty and sets RGetMacro, so the caller reads the macros from
                 // the device again.
-                case 0xFD: case 0xFE: case 0xFF: Debug.WriteLine("共:" + MacroNameList.myMouseMacroName.Count + "个宏"); var temp = MacroNameList.myMouseMacroName.Find(var => var.MacroID == EN.USBHookID); if (string.IsNullOrEmpty(temp.Name) && EN.USBHookID > 0) RGetMacro = true; else USBFunctionname = temp.Name; break;
+                case 0xFD: case 0xFE: case 0xFF: Debug.WriteLine("共:" + MacroNameList.myMouseMacroName.Count + "个宏"); var temp = MacroNameList.myMouseMacroName.Find(macro => macro.MacroID == EN.USBHookID); if (string.IsNullOrEmpty(temp.Name) && EN.USBHookID > 0) RGetMacro = true; else USBFunctionname = temp.Name; break;
                 case 0xe0: USBFunctionname = MyXML.liCurrentLan[128]; break;
                 case 0xe1: USBFunctionname = MyXML.liCurrentLan[127]; break;
                 case 0xe2: USBFunctionname = MyXML.liCurrentLan[129]; break;
@@ -1143,7 +1143,7 @@ namespace LORVEZA
                 // remove it. Example: this is the only Left key, so 1 − 1 = 0 and the edit is
                 // refused.
                 int FindLimmet = (sender as ImageButton).Text.Trim() == MyXML.liCurrentLan[1] ? 1 : 0;
-                int leftcount = MyMouseEntitysList.FindAll(var => var.USBID == 208).Count - FindLimmet;
+                int leftcount = MyMouseEntitysList.FindAll(key => key.USBID == 208).Count - FindLimmet;
                 if (leftcount < 1)
                 {
                     MyShowMessage = new LORVEZA.小界面.G91Message("温馨提示，请至少保留一个左键！", 1);
@@ -1559,7 +1559,7 @@ namespace LORVEZA
             // Advanced before anything else, so even a reply whose name is empty moves the index.
             // In that case the chain stops here and no next macro is requested.
             OffsetIndex++;
-            MacroNameStruct StructMacroName = MacroNameList.myMouseMacroName.Find(var => var.MacroID == MacroID);
+            MacroNameStruct StructMacroName = MacroNameList.myMouseMacroName.Find(macro => macro.MacroID == MacroID);
             if (StructMacroName.Name != "")
             {
                 // The record saved to the profile is macro ID, a 0x00 length byte, the encoded

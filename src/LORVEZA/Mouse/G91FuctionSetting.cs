@@ -408,12 +408,12 @@ namespace LORVEZA.Mouse
         /// 根据Combox 选择的index 值 匹配对应的值（附加自定义功能除外）
         /// </summary>
         /// <param name="SelectIndex">Combox 选择的index值</param>
-        /// <param name="i">Combox 的Tag 标识</param>
+        /// <param name="tag">Combox 的Tag 标识</param>
         /// <returns></returns>
-        public int FindMouseFuction(int SelectIndex, int i)
+        public int FindMouseFuction(int SelectIndex, int tag)
         {
             // Returns 0 when the group or index is unknown, for example index -1.
-            int SelectInd = 0;//获取到功能
+            int functionID = 0;//获取到功能
            //鼠标默认功能为第一个默认值
             MyMouseEntity.byte1 = 0;
             MyMouseEntity.byte2 = 0;
@@ -421,53 +421,53 @@ namespace LORVEZA.Mouse
           
             // Index to code must stay the exact inverse of FuctionIDToSelectIndex and agree with
             // FuctionClass, or a saved code reopens on a different entry.
-            switch (i)
+            switch (tag)
             {
                 case 0:
                     #region 鼠标功能对应键值
                     switch (SelectIndex)
                     {
                         case 0:
-                            SelectInd = 208;
+                            functionID = 208;
                             break;//获取到选择的功能
                         case 1:
-                            SelectInd = 209;
+                            functionID = 209;
                             break;
                         case 2:
-                            SelectInd = 210;
+                            functionID = 210;
                             break;
                         case 3:
-                            SelectInd = 211;
+                            functionID = 211;
                             break;
                         case 4:
-                            SelectInd = 212;
+                            functionID = 212;
                             break;
                         case 5:
-                            SelectInd = 213;
+                            functionID = 213;
                             break;
                         case 6:
-                            SelectInd = 214;
+                            functionID = 214;
                             break;
                         case 7:
-                            SelectInd = 215;
+                            functionID = 215;
                             break;
                         case 8:
-                            SelectInd = 216;
+                            functionID = 216;
                             break;
                         case 9:
-                            SelectInd = 217;
+                            functionID = 217;
                             break;
                         case 10:
-                            SelectInd = 218;
+                            functionID = 218;
                             break;
                         case 11:
-                            SelectInd = 219;
+                            functionID = 219;
                             break;
                         case 12:
-                            SelectInd = 220;
+                            functionID = 220;
                             break;
                         case 13:
-                            SelectInd = 221;
+                            functionID = 221;
                             break;
                     }
                     #endregion
@@ -478,31 +478,31 @@ namespace LORVEZA.Mouse
                     switch (SelectIndex)
                     {
                         case 0:
-                            SelectInd = 225;
+                            functionID = 225;
                             break;//获取到选择的功能
                         case 1:
-                            SelectInd = 224;
+                            functionID = 224;
                             break;
                         case 2:
-                            SelectInd = 226;
+                            functionID = 226;
                             break;
                         case 3:
-                            SelectInd = 227;
+                            functionID = 227;
                             break;
                         case 4:
-                            SelectInd = 235;
+                            functionID = 235;
                             break;
                         case 5:
-                            SelectInd = 228;
+                            functionID = 228;
                             break;
                         case 6:
-                            SelectInd = 229;
+                            functionID = 229;
                             break;
                         case 7:
-                            SelectInd = 230;
+                            functionID = 230;
                             break;
                         case 8:
-                            SelectInd = 231;
+                            functionID = 231;
                             break;
                     }
                     #endregion
@@ -513,52 +513,52 @@ namespace LORVEZA.Mouse
                     switch (SelectIndex)
                     {
                         case 0:
-                            SelectInd = 237;
+                            functionID = 237;
                             break;//获取到选择的功能
                         case 1:
-                            SelectInd = 238;
+                            functionID = 238;
                             break;
                         case 2:
-                            SelectInd = 239;
+                            functionID = 239;
                             break;
                         case 3:
-                            SelectInd = 236;
+                            functionID = 236;
                             break;
                         case 4:
-                            SelectInd = 184;
+                            functionID = 184;
                             break;
                         case 5:
-                            SelectInd = 183;
+                            functionID = 183;
                             break;
                         case 6:
-                            SelectInd = 232;
+                            functionID = 232;
                             break;
                         case 7:
-                            SelectInd = 233;
+                            functionID = 233;
                             break;
                         case 8:
-                            SelectInd = 234;
+                            functionID = 234;
                             break;
                         case 9:
-                            SelectInd = 189;
+                            functionID = 189;
                             break;
                         case 10:
-                            SelectInd = 190;
+                            functionID = 190;
                             break;
                         case 11:
-                            SelectInd = 191;
+                            functionID = 191;
                             break;
                         case 12:
-                            SelectInd = 187;
+                            functionID = 187;
                             break;
                         case 13:
-                            SelectInd = 188;
+                            functionID = 188;
                             break;
                         case 14:
-                            SelectInd = 185;
+                            functionID = 185;
                             break;
                         case 15:
-                            SelectInd = 186;
+                            functionID = 186;
                             break;
                     }
                     #endregion
@@ -569,43 +569,43 @@ namespace LORVEZA.Mouse
                     switch (SelectIndex)
                     {
                         case 0:
-                            SelectInd = 179;
+                            functionID = 179;
                             break;//获取到选择的功能
                         case 1:
-                            SelectInd = 180;
+                            functionID = 180;
                             break;
                         case 2:
-                            SelectInd = 181;
+                            functionID = 181;
                             break;
                         case 3:
-                            SelectInd = 182;
+                            functionID = 182;
                             break;
                         case 4:
-                            SelectInd = 176;
+                            functionID = 176;
                             break;
                         case 5:
-                            SelectInd = 177;
+                            functionID = 177;
                             break;
                         case 6:
-                            SelectInd = 178;
+                            functionID = 178;
                             break;
                         case 7:
-                            SelectInd = 192;
+                            functionID = 192;
                             break;
                         case 8:
-                            SelectInd = 195;
+                            functionID = 195;
                             break;
                         case 9:
-                            SelectInd = 196;
+                            functionID = 196;
                             break;
                         case 10:
-                            SelectInd = 202;
+                            functionID = 202;
                             break;
                         case 11:
-                            SelectInd = 193;
+                            functionID = 193;
                             break;
                         case 12:
-                            SelectInd = 194;
+                            functionID = 194;
                             break;
                     }
                     #endregion
@@ -613,20 +613,20 @@ namespace LORVEZA.Mouse
                 case 4:
                     #region 宏功能
                     //宏模式 宏ID获取     
-                    MacroID = MacroNameList.myMouseMacroName.Find(@var => @var.Name == myComMacro.Text.Trim()).MacroID;
+                    MacroID = MacroNameList.myMouseMacroName.Find(macro => macro.Name == myComMacro.Text.Trim()).MacroID;
                     // Picking a macro always resets the mode to default. This may raise the mode
                     // handler, which sets ID through case 5 before this call returns 255.
                     myComMode.SelectedIndex = 0;
                     switch (myComMode.SelectedIndex)
                     {
                         case 0:
-                            SelectInd = 255;
+                            functionID = 255;
                             break;
                         case 1:
-                            SelectInd = 254;
+                            functionID = 254;
                             break;
                         case 2:
-                            SelectInd = 253;
+                            functionID = 253;
                             break;
                     }
                     #endregion
@@ -638,19 +638,19 @@ namespace LORVEZA.Mouse
                     switch (SelectIndex)
                     {
                         case 0:
-                            SelectInd = 255;
+                            functionID = 255;
                             break;//获取到选择的功能
                         case 1:
-                            SelectInd = 254;
+                            functionID = 254;
                             break;
                         case 2:
-                            SelectInd = 253;
+                            functionID = 253;
                             break;
                     }
                     #endregion
                     break;
             }
-            return SelectInd;
+            return functionID;
         }
 
         /// <summary>
@@ -924,8 +924,8 @@ namespace LORVEZA.Mouse
                 {
                     //宏连续执行
                     MacroID = MyMouseEntity.USBHookID;
-                    string cmbMacro = MacroNameList.myMouseMacroName.Find(@var =>
-                        @var.MacroID == MyMouseEntity.USBHookID).Name;
+                    string cmbMacro = MacroNameList.myMouseMacroName.Find(macro =>
+                        macro.MacroID == MyMouseEntity.USBHookID).Name;
                     index = myComMacro.FindStringExact(cmbMacro);
                     break;
                 }
