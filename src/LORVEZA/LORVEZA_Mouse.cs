@@ -226,10 +226,6 @@ namespace LORVEZA
         }
         public void GetPath()
         {
-            StringBuilder tempMyOldXMLFolderDir = new StringBuilder(myxml.XMLFolderDir);
-            StringBuilder tempMyOldLanFolderDir = new StringBuilder(myxml.LanFolderDir);
-            StringBuilder tempMyOldUpdateFolderDir = new StringBuilder(myxml.UpdateFolderDir);
-            StringBuilder tempMyOldHelpFileFolderDir = new StringBuilder(myxml.HelpFileFolderDir);
             // When StIsHighSystemVersion is true, per-user folders are used and created if absent.
             // Only the update folder is seeded with the installed files, and only when it is first
             // created. Existing folders are never refreshed.
@@ -244,7 +240,7 @@ namespace LORVEZA
                 if (!System.IO.Directory.Exists(tempMyUserUpdateFolderDir))
                 {
                     System.IO.Directory.CreateDirectory(tempMyUserUpdateFolderDir);//创建文件夹
-                    myxml.CopyFolder(tempMyOldUpdateFolderDir.ToString(), tempMyUserUpdateFolderDir);
+                    myxml.CopyFolder(myxml.UpdateFolderDir, tempMyUserUpdateFolderDir);
                 }
                 string tempMyUserHelpFileFolderDir = myxml.UserHelpFileFolderDir;//判断文件夹存在否
                 if (!System.IO.Directory.Exists(tempMyUserHelpFileFolderDir))
@@ -294,7 +290,7 @@ namespace LORVEZA
         {
             // Byte 7 holds the level selected on the mouse (0–3). Any other value still changes
             // CurrentDPILv but leaves the slider and labels as they are.
-            MyAdvenced.CurrentDPILv = InBuff[7 + 0];
+            MyAdvenced.CurrentDPILv = InBuff[7];
             switch (MyAdvenced.CurrentDPILv)
             {
                 case 0: ValueToScroll(MyAdvenced.DPIOne); SettingLabelDPI(); labDPIX1.Image = LORVEZA.Properties.Resources.an03; break;
@@ -329,23 +325,23 @@ namespace LORVEZA
                     if (InputBuff[pos] == 0xa5 && k == 0)
                     {
                         k++;
-                        MyAdvenced.DPIOne = (int)InputBuff[pos + 1];
-                        MyAdvenced.DPITwo = (int)InputBuff[pos + 2];
-                        MyAdvenced.DPIThree = (int)InputBuff[pos + 3];
-                        MyAdvenced.DPIFour = (int)InputBuff[pos + 4];
-                        MyAdvenced.CurrentDPILv = (int)InputBuff[pos + 5];
-                        MyAdvenced.ReportRate = (int)InputBuff[pos + 6];
-                        MyAdvenced.Height = (int)InputBuff[pos + 7];
+                        MyAdvenced.DPIOne = InputBuff[pos + 1];
+                        MyAdvenced.DPITwo = InputBuff[pos + 2];
+                        MyAdvenced.DPIThree = InputBuff[pos + 3];
+                        MyAdvenced.DPIFour = InputBuff[pos + 4];
+                        MyAdvenced.CurrentDPILv = InputBuff[pos + 5];
+                        MyAdvenced.ReportRate = InputBuff[pos + 6];
+                        MyAdvenced.Height = InputBuff[pos + 7];
                     }
                     else
                     {
                         if (InputBuff[pos] == 0xa5 && k == 1)
                         {
                             k++;
-                            MyAdvenced.HeightSwicth = (int)InputBuff[pos + 4];
-                            MyAdvenced.LightLogo = (int)InputBuff[pos + 3];
-                            MyAdvenced.LightLEDZB = (int)InputBuff[pos + 2];
-                            MyAdvenced.LightLEDZA = (int)InputBuff[pos + 1];
+                            MyAdvenced.HeightSwicth = InputBuff[pos + 4];
+                            MyAdvenced.LightLogo = InputBuff[pos + 3];
+                            MyAdvenced.LightLEDZB = InputBuff[pos + 2];
+                            MyAdvenced.LightLEDZA = InputBuff[pos + 1];
                         }
                         if (InputBuff[pos] == 0xa5) m = pos;
                     }
@@ -364,14 +360,14 @@ namespace LORVEZA
                 for (byte i = 0; i < Count; )
                 {
                     NewMouseEntity entity = new NewMouseEntity();
-                    int index = m + 1 + 1 + i;
-                    switch ((byte)i)
+                    int index = m + 2 + i;
+                    switch (i)
                     {
 
                         // A zero action byte means the key was never programmed, so it is shown
                         // with its factory code (0xd0 for Left). Each key below follows the same
                         // rule with its own code.
-                        case 0: entity.USBID = SettingDefaultValue(InputBuff[index], 0xd0); entity.USBText = "Left"; entity.byte1 = InputBuff[index + 1]; ; entity.byte2 = InputBuff[index + 2]; entity.byte3 = InputBuff[index + 3];
+                        case 0: entity.USBID = SettingDefaultValue(InputBuff[index], 0xd0); entity.USBText = "Left"; entity.byte1 = InputBuff[index + 1]; entity.byte2 = InputBuff[index + 2]; entity.byte3 = InputBuff[index + 3];
 
                             // Codes 253–255 are macro actions. For them byte1 carries the macro
                             // ID, which SelectFunction looks up by name. All other codes keep
@@ -387,7 +383,7 @@ namespace LORVEZA
                             entity.USBName = btnUSB1.Text;
                             i += 4;
                             break;
-                        case 4: entity.USBID = SettingDefaultValue(InputBuff[index], 0xd1); entity.USBText = "Right"; entity.byte1 = InputBuff[index + 1]; ; entity.byte2 = InputBuff[index + 2]; entity.byte3 = InputBuff[index + 3];
+                        case 4: entity.USBID = SettingDefaultValue(InputBuff[index], 0xd1); entity.USBText = "Right"; entity.byte1 = InputBuff[index + 1]; entity.byte2 = InputBuff[index + 2]; entity.byte3 = InputBuff[index + 3];
 
                             switch (entity.USBID)
                             {
@@ -400,7 +396,7 @@ namespace LORVEZA
                             entity.MouseIndex = (Byte)btnUSB2.flag;
                             i += 4;
                             break;
-                        case 8: entity.USBID = SettingDefaultValue(InputBuff[index], 0xd2); entity.USBText = "Mid"; entity.byte1 = InputBuff[index + 1]; ; entity.byte2 = InputBuff[index + 2]; entity.byte3 = InputBuff[index + 3];
+                        case 8: entity.USBID = SettingDefaultValue(InputBuff[index], 0xd2); entity.USBText = "Mid"; entity.byte1 = InputBuff[index + 1]; entity.byte2 = InputBuff[index + 2]; entity.byte3 = InputBuff[index + 3];
 
                             switch (entity.USBID)
                             {
@@ -413,7 +409,7 @@ namespace LORVEZA
                             entity.USBName = btnUSB3.Text;
                             i += 4;
                             break;
-                        case 12: entity.USBID = SettingDefaultValue(InputBuff[index], 0xd4); entity.USBText = "K5"; entity.byte1 = InputBuff[index + 1]; ; entity.byte2 = InputBuff[index + 2]; entity.byte3 = InputBuff[index + 3];
+                        case 12: entity.USBID = SettingDefaultValue(InputBuff[index], 0xd4); entity.USBText = "K5"; entity.byte1 = InputBuff[index + 1]; entity.byte2 = InputBuff[index + 2]; entity.byte3 = InputBuff[index + 3];
 
                             switch (entity.USBID)
                             {
@@ -426,7 +422,7 @@ namespace LORVEZA
                             entity.USBName = btnUSB5.Text;
                             i += 4;
                             break;
-                        case 16: entity.USBID = SettingDefaultValue(InputBuff[index], 0xd3); entity.USBText = "K4"; entity.byte1 = InputBuff[index + 1]; ; entity.byte2 = InputBuff[index + 2]; entity.byte3 = InputBuff[index + 3];
+                        case 16: entity.USBID = SettingDefaultValue(InputBuff[index], 0xd3); entity.USBText = "K4"; entity.byte1 = InputBuff[index + 1]; entity.byte2 = InputBuff[index + 2]; entity.byte3 = InputBuff[index + 3];
 
                             switch (entity.USBID)
                             {
@@ -439,7 +435,7 @@ namespace LORVEZA
                             entity.USBName = btnUSB4.Text;
                             i += 4;
                             break;
-                        case 24: entity.USBID = SettingDefaultValue(InputBuff[index], 0xda); entity.USBText = "DPI+"; entity.byte1 = InputBuff[index + 1]; ; entity.byte2 = InputBuff[index + 2]; entity.byte3 = InputBuff[index + 3];
+                        case 24: entity.USBID = SettingDefaultValue(InputBuff[index], 0xda); entity.USBText = "DPI+"; entity.byte1 = InputBuff[index + 1]; entity.byte2 = InputBuff[index + 2]; entity.byte3 = InputBuff[index + 3];
 
                             switch (entity.USBID)
                             {
@@ -452,7 +448,7 @@ namespace LORVEZA
                             entity.USBName = btnUSB6.Text;
                             i += 4;
                             break;
-                        case 20: entity.USBID = SettingDefaultValue(InputBuff[index], 0xdb); entity.USBText = "DPI-"; entity.byte1 = InputBuff[index + 1]; ; entity.byte2 = InputBuff[index + 2]; entity.byte3 = InputBuff[index + 3];
+                        case 20: entity.USBID = SettingDefaultValue(InputBuff[index], 0xdb); entity.USBText = "DPI-"; entity.byte1 = InputBuff[index + 1]; entity.byte2 = InputBuff[index + 2]; entity.byte3 = InputBuff[index + 3];
 
                             switch (entity.USBID)
                             {
@@ -465,7 +461,7 @@ namespace LORVEZA
                             entity.USBName = btnUSB7.Text;
                             i += 4;
                             break;
-                        case 28: entity.USBID = SettingDefaultValue(InputBuff[index], 0xd5); entity.USBText = "Up"; entity.byte1 = InputBuff[index + 1]; ; entity.byte2 = InputBuff[index + 2]; entity.byte3 = InputBuff[index + 3];
+                        case 28: entity.USBID = SettingDefaultValue(InputBuff[index], 0xd5); entity.USBText = "Up"; entity.byte1 = InputBuff[index + 1]; entity.byte2 = InputBuff[index + 2]; entity.byte3 = InputBuff[index + 3];
 
                             switch (entity.USBID)
                             {
@@ -478,7 +474,7 @@ namespace LORVEZA
                             entity.USBName = btnUSB8.Text;
                             i += 4;
                             break;
-                        case 32: entity.USBID = SettingDefaultValue(InputBuff[index], 0xd6); entity.byte1 = InputBuff[index + 1]; ; entity.byte2 = InputBuff[index + 2]; entity.byte3 = InputBuff[index + 3];
+                        case 32: entity.USBID = SettingDefaultValue(InputBuff[index], 0xd6); entity.byte1 = InputBuff[index + 1]; entity.byte2 = InputBuff[index + 2]; entity.byte3 = InputBuff[index + 3];
 
                             switch (entity.USBID)
                             {
@@ -626,9 +622,9 @@ namespace LORVEZA
                 // The last two entries of the driver info control the check. The last must be
                 // non-empty and the one before it must be "1" before the server version is asked
                 // for.
-                if (lilist.Count > 0 && !string.IsNullOrEmpty(lilist[lilist.Count - 1].ToString()))
+                if (lilist.Count > 0 && !string.IsNullOrEmpty(lilist[lilist.Count - 1]))
                 {
-                    if (lilist[lilist.Count - 2].ToString() == "1")
+                    if (lilist[lilist.Count - 2] == "1")
                     {
                         Common.Entity.DriverEntity driver = userinfro.CheckNewSoftVersion();
                         if (driver.checkVar)
@@ -714,7 +710,7 @@ namespace LORVEZA
 
             // The current profile is the file name the database returns, which can differ from the
             // default.
-            string _result = myxml.ReadDataBase(DeviceInfo.m_sDataBaseFileDir); ;
+            string _result = myxml.ReadDataBase(DeviceInfo.m_sDataBaseFileDir);
             DeviceInfo.m_sCurConfigFile = DeviceInfo.m_sXmlFolderDir + "\\" + _result;
             // IsShown marks a pending macro name sync. It stays set while no macro names are
             // known, so a later report tries again.
@@ -738,7 +734,7 @@ namespace LORVEZA
             {
                 if (OffsetIndex < MacroNameList.myMouseMacroName.Count)
                 {
-                    MacroNameStruct MyMacroStruct = (MacroNameStruct)MacroNameList.myMouseMacroName[OffsetIndex];
+                    MacroNameStruct MyMacroStruct = MacroNameList.myMouseMacroName[OffsetIndex];
                     byte[] writedata1 = new byte[65];
                     writedata1[1] = (0x07);
                     writedata1[2] = (0x01);
@@ -1361,8 +1357,8 @@ namespace LORVEZA
             MyAdvenced.WheelSpeed = 3;
             // SPI_GETWHEELSCROLLLINES + 1 is SPI_SETWHEELSCROLLLINES. The wheel goes back to 3
             // lines, and SPIF_TELLALL saves the change and broadcasts it.
-            FileIO.SystemParametersInfo(SPI_GETWHEELSCROLLLINES + 1, MyAdvenced.WheelSpeed, ref MyAdvenced.WheelSpeed, (uint)SPIF_TELLALL);//设置滚动条
-            FileIO.SystemParametersInfo(SPI_GETWHEELSCROLLLINES + 1, MyAdvenced.WheelSpeed, 0, (uint)SPIF_TELLALL);
+            FileIO.SystemParametersInfo(SPI_GETWHEELSCROLLLINES + 1, MyAdvenced.WheelSpeed, ref MyAdvenced.WheelSpeed, SPIF_TELLALL);//设置滚动条
+            FileIO.SystemParametersInfo(SPI_GETWHEELSCROLLLINES + 1, MyAdvenced.WheelSpeed, 0, SPIF_TELLALL);
             MyAdvenced.DoubleClick = 5;
             // 32 is SPI_SETDOUBLECLICKTIME. The step goes back to ms, e.g. 5 → 5 × 70 + 200 = 550
             // ms.
@@ -1406,9 +1402,7 @@ namespace LORVEZA
         /// </summary>
         public int DPIToText(int barValue)
         {
-            int dotdpivalue = 0;
-            dotdpivalue = barValue * 50;
-            return dotdpivalue;
+            return barValue * 50;
         }
         //跳转宏界面
         private void btnMacro_Click(object sender, EventArgs e)
