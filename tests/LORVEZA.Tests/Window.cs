@@ -100,7 +100,7 @@ namespace LORVEZA.Tests
             byte[] answer = null;
             HIDCommonClass.GetSynchronization handler = report => answer = report;
             DeviceInfo._findHidBll._myHid.GetSynchronization_Event += handler;
-            DeviceInfo._findHidBll._myHid.SendToDevice64(new byte[65] { 0, 0x15, 0x01, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 });
+            DeviceInfo._findHidBll._myHid.ReadSettings();
             WaitFor(() => answer != null);
             DeviceInfo._findHidBll._myHid.GetSynchronization_Event -= handler;
             Pump(700);
