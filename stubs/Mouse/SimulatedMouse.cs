@@ -13,7 +13,6 @@ namespace HidApi
 {
     public static class SimulatedMouse
     {
-        private const int WM_DEVICECHANGE = 0x0219;
         private static readonly object sync = new object();
         // Report bytes 3-53 of 15 01/15 02: a5 DPI1-4 Lv RR H a5 LEDZA LEDZB Logo HSw a5 24, 9x4 key bytes.
         private static byte[] settings;
@@ -74,13 +73,13 @@ namespace HidApi
                         if (connection != null)
                             connection.End();
                         connection = null;
-                        FileIO.PostMessage(window, WM_DEVICECHANGE, 0x8004, 0);
+                        FileIO.PostMessage(window, CommonClass.WM_DEVICECHANGE, 0x8004, 0);
                         break;
                     case "plug":
                         if (plugged)
                             return;
                         plugged = true;
-                        FileIO.PostMessage(window, WM_DEVICECHANGE, 0x8000, 0);
+                        FileIO.PostMessage(window, CommonClass.WM_DEVICECHANGE, 0x8000, 0);
                         break;
                 }
             }
